@@ -125,7 +125,7 @@ namespace Google_Music_Box
             #endregion
         }
 
-        protected string GetHtml(string url)
+        public static string GetHtml(string url)
         {
             #region 获取网页HTML代码
 

@@ -807,9 +807,9 @@ namespace Google_Music_Box
             byte[] @sbyte = ASCIIEncoding.GetEncoding("GB2312").GetBytes(str.ToCharArray());
 
             if (@sbyte.Length >= count)
-                return ASCIIEncoding.Default.GetString(@sbyte, 0, count - 2).Replace("?", "") + "...";
+                return ASCIIEncoding.GetEncoding("GB2312").GetString(@sbyte, 0, count - 2).Replace("?", "") + "...";
             else
-                return ASCIIEncoding.Default.GetString(@sbyte);
+                return ASCIIEncoding.GetEncoding("GB2312").GetString(@sbyte);
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace Google_Music_Box
         /// </summary>
         int iListRow = -1;
         public bool bChangeNextUrl = true;
-        public string path = "http://www.google.cn/music/top100/musicdownload?tok=TOKEN_PLACEHOLDER&response=btwdriei&submitBtn=%E6%8F%90%E4%BA%A4&id=";
+        public static string path = "http://www.google.cn/music/top100/musicdownload?tok=TOKEN_PLACEHOLDER&response=btwdriei&submitBtn=%E6%8F%90%E4%BA%A4&id=";
         /// <summary>
         /// The playlist row that is playing or selected. -1 means none, as with an empty playlist.
         /// </summary>
@@ -363,10 +363,10 @@ namespace Google_Music_Box
         private void IndexBlank()
         {
             dt = new DataTable();
-            dgvList.DataSource = dt;
             dt.Columns.Add("name");
             dt.Columns.Add("album");
             dt.Columns.Add("artist");
+            dgvList.DataSource = dt;
             dgvList.RowHeadersVisible = false;
             dgvList.AllowUserToResizeColumns = false;
             dgvList.AllowUserToAddRows = false;
@@ -637,10 +637,10 @@ namespace Google_Music_Box
         {
             lblNoneResult.Visible = true;
             dt = new DataTable();
-            dgvList.DataSource = dt;
             dt.Columns.Add("name");
             dt.Columns.Add("album");
             dt.Columns.Add("artist");
+            dgvList.DataSource = dt;
             dgvList.RowHeadersVisible = false;
             dgvList.AllowUserToResizeColumns = false;
             dgvList.AllowUserToAddRows = false;
@@ -681,7 +681,7 @@ namespace Google_Music_Box
                 dgvList.Columns["albumId"].Visible = false;
                 dgvList.Columns["id"].Visible = false;
                 dgvList.Columns["duration"].Visible = false;
-                dgvList.Columns["canBeDownLoaded"].Visible = false;
+                dgvList.Columns["canBeDownloaded"].Visible = false;
                 dgvList.Columns["hasFullLyrics"].Visible = false;
                 dgvList.Columns["canBeStreamed"].Visible = false;
                 dgvList.Columns["ringtoneUrl"].Visible = false;
