@@ -600,10 +600,10 @@ namespace Google_Music_Box
             if (dgvPlayList.Rows.Count != 0)
             {
                 bool bPlaying = false;
-                // Rows are removed while enumerating the row collection, so each removal shifts
-                // the indexes of later rows; the current-song bookkeeping is the same as for a
+                // The selected rows are a copy taken before the first removal; each removal shifts
+                // the indexes of later rows, and the current-song bookkeeping is the same as for a
                 // single removal.
-                foreach (DataGridViewRow dgvr in dgvPlayList.Rows)
+                foreach (DataGridViewRow dgvr in dgvPlayList.SelectedRows)
                     if (dgvr.Selected)
                     {
                         if (dgvr.Index == currentNum)

@@ -1157,7 +1157,7 @@ namespace Google_Music_Box
             this.pnlProMain.Controls.Add(this.pnlProLeft);
             this.pnlProMain.Location = new System.Drawing.Point(214, 30);
             this.pnlProMain.Name = "pnlProMain";
-            this.pnlProMain.Size = new System.Drawing.Size(441, 8);
+            this.pnlProMain.Size = new System.Drawing.Size(450, 8);
             this.pnlProMain.TabIndex = 11;
             this.pnlProMain.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pnlProMain_MouseClick);
             this.pnlProMain.MouseLeave += new System.EventHandler(this.pnlProMain_MouseLeave);
@@ -1180,7 +1180,7 @@ namespace Google_Music_Box
             // 
             this.pnlProRight.BackgroundImage = global::Google_Music_Box.Properties.Resources.progress_right;
             this.pnlProRight.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pnlProRight.Location = new System.Drawing.Point(437, 0);
+            this.pnlProRight.Location = new System.Drawing.Point(446, 0);
             this.pnlProRight.Name = "pnlProRight";
             this.pnlProRight.Size = new System.Drawing.Size(4, 8);
             this.pnlProRight.TabIndex = 1;

@@ -1,0 +1,145 @@
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Google_Music_Box;
+using Xunit;
+
+namespace MusicBox.Tests
+{
+    public class SearchTests
+    {
+        static string[] Names(App app)
+        {
+            return App.Ui(() => app.Main.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["name"].Value.ToString()).ToArray());
+        }
+
+        [Fact]
+        public void SearchListsTheMatchingSongsWithOnlyTheirVisibleColumns()
+        {
+            using (App app = new App())
+            {
+                app.Search("林予安");
+                Assert.Equal(new[] { "晚风里的灯塔", "雨巷来信" }, Names(app));
+                Assert.Equal("林予安 周北辰", App.Ui(() => app.Main.dgvList.Rows[1].Cells["artist"].Value));
+                Assert.Equal(new[] { "album", "artist", "colAdd", "colChk", "colDownload", "colLrc", "colPlay", "name" },
+                    App.Ui(() => app.Main.dgvList.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).OrderBy(n => n).ToArray()));
+                Assert.Equal("2 首歌曲", App.Ui(() => app.Get<Label>("lblResInfo").Text));
+                Assert.False(App.Ui(() => app.Get<ctlHelper>("ctlHelper").Visible));
+            }
+        }
+
+        [Fact]
+        public void EmptyKeywordIsRefusedWithAMessage()
+        {
+            using (App app = new App())
+            {
+                Form box = App.Modal(() => app.Call("picSearch_Click", null, null));
+                Assert.Equal("提示信息", App.Ui(() => box.Text));
+                App.Ui(() => box.Close());
+                Assert.True(App.Ui(() => app.Get<PictureBox>("picSearch").Enabled));
+            }
+        }
+
+        [Fact]
+        public void ChartListsItsSongsAndAnEmptyChartShowsNoResult()
+        {
+            using (App app = new App())
+            {
+                app.Call("picRank_Click", null, null);
+                ComboBox cboRank = app.Get<ComboBox>("cboRank");
+                Assert.True(App.Ui(() => cboRank.Visible && !app.Get<TextBox>("txtSearch").Visible));
+                App.Ui(() => { cboRank.SelectedIndex = 1; });
+                App.Wait(() => cboRank.Enabled && !app.Get<Panel>("pnlInfo").Visible);
+                Assert.Equal(new[] { "晚风里的灯塔", "雨巷来信", "青石板路" }, Names(app));
+                Assert.False(App.Ui(() => app.Get<Label>("lblNoneResult").Visible));
+
+                App.Ui(() => { cboRank.SelectedIndex = 17; });
+                App.Wait(() => cboRank.Enabled && !app.Get<Panel>("pnlInfo").Visible);
+                Assert.Empty(Names(app));
+                Assert.True(App.Ui(() => app.Get<Label>("lblNoneResult").Visible));
+                Assert.False(App.Ui(() => app.Main.chkAll.Enabled));
+            }
+        }
+
+        [Fact]
+        public void FilterKeepsRowsWhoseNameArtistOrAlbumHoldTheText()
+        {
+            using (App app = new App())
+            {
+                app.Call("picRank_Click", null, null);
+                App.Ui(() => { app.Get<ComboBox>("cboRank").SelectedIndex = 6; });
+                App.Wait(() => app.Get<ComboBox>("cboRank").Enabled && !app.Get<Panel>("pnlInfo").Visible);
+                Assert.Equal(3, Names(app).Length);
+
+                app.Call("picFilter_Click", null, null);
+                Panel pnlFilter = app.Get<Panel>("pnlFilter");
+                Panel pnlMain = app.Get<Panel>("pnlMain");
+                Assert.True(App.Ui(() => pnlFilter.Visible && pnlFilter.Right == pnlMain.Right));
+                TextBox txtFilter = app.Get<TextBox>("txtFilter");
+                App.Ui(() => { txtFilter.Text = "quill"; });
+                Assert.Equal(new[] { "Paper Satellites" }, Names(app));
+                App.Ui(() => { txtFilter.Text = "海边"; });
+                Assert.Equal(new[] { "晚风里的灯塔" }, Names(app));
+                // LIKE's wildcards and quotes in the text are matched literally.
+                App.Ui(() => { txtFilter.Text = "*'["; });
+                Assert.Empty(Names(app));
+                Assert.False(App.Ui(() => app.Main.chkAll.Enabled));
+                App.Ui(() => { txtFilter.Text = ""; });
+                Assert.Equal(3, Names(app).Length);
+            }
+        }
+
+        [Fact]
+        public void RestingOnAResultShowsItsInfoAndCover()
+        {
+            using (App app = new App())
+            {
+                app.Search("海边");
+                app.Call("dgvList_CellMouseMove", null, new DataGridViewCellMouseEventArgs(6, 1, 5, 5, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0)));
+                App.Wait(() => app.Get<Panel>("pnlMusicInfo").Visible);
+                Assert.Equal("雨巷来信", App.Ui(() => app.Get<Label>("lblMusicName").Text));
+                Assert.Equal("林予安 周北辰", App.Ui(() => app.Get<Label>("lblMusicArtist").Text));
+                App.Wait(() => app.Get<PictureBox>("picCover").Image.Size == new Size(120, 120));
+
+                app.Call("dgvList_MouseLeave", null, null);
+                Assert.False(App.Ui(() => app.Get<Panel>("pnlMusicInfo").Visible));
+            }
+        }
+
+        [Fact]
+        public void LongNamesAreCutByTheirGB2312Bytes()
+        {
+            using (App app = new App())
+            {
+                Assert.Equal("晚风里的灯塔晚风...", app.Main.SubString("晚风里的灯塔晚风里的灯塔", 18));
+                Assert.Equal("Paper Satellites", app.Main.SubString("Paper Satellites", 18));
+                // A cut through a double-byte character drops its half.
+                Assert.Equal("abc晚风里的灯塔...", app.Main.SubString("abc晚风里的灯塔晚风", 18));
+            }
+        }
+
+        [Fact]
+        public void ContextMenuSearchesForTheCellText()
+        {
+            using (App app = new App())
+            {
+                app.Search("雨巷");
+                MouseEventArgs right = new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0);
+                app.Call("dgvList_CellMouseDown", null, new DataGridViewCellMouseEventArgs(8, 0, 5, 5, right));
+                App.Ui(() => app.Get<ContextMenuStrip>("cmsFun").Close());
+                app.Call("tsmiSearch_Click", null, null);
+                App.Wait(() => app.Get<PictureBox>("picSearch").Enabled && !app.Get<Panel>("pnlInfo").Visible);
+                Assert.Equal(new[] { "晚风里的灯塔", "雨巷来信" }, Names(app));
+
+                app.Call("AddToList", 1, false);
+                app.Call("dgvPlayList_CellMouseDown", null, new DataGridViewCellMouseEventArgs(0, 0, 5, 5, right));
+                App.Ui(() => app.Get<ContextMenuStrip>("cmsPlayListFun").Close());
+                app.Call("tsmiPlayListSearch_Click", null, null);
+                App.Wait(() => app.Get<PictureBox>("picSearch").Enabled && !app.Get<Panel>("pnlInfo").Visible);
+                Assert.Equal("雨巷来信", App.Ui(() => app.Get<TextBox>("txtSearch").Text));
+                Assert.Equal(new[] { "雨巷来信" }, Names(app));
+            }
+        }
+    }
+}
