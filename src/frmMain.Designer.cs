@@ -737,7 +737,6 @@ namespace Google_Music_Box
             this.ctlHelper.BackColor = System.Drawing.Color.White;
             this.ctlHelper.Location = new System.Drawing.Point(84, 126);
             this.ctlHelper.Name = "ctlHelper";
-            this.ctlHelper.Size = new System.Drawing.Size(410, 175);
             this.ctlHelper.TabIndex = 2;
             this.ctlHelper.Visible = false;
             // 

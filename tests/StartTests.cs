@@ -1,5 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
+using AxWMPLib;
 using Google_Music_Box;
 using Xunit;
 
@@ -18,6 +19,89 @@ namespace MusicBox.Tests
                 Assert.True(App.Ui(() => app.Main.TopMost));
                 Assert.Equal(2, App.Ui(() => app.Main.dgvPlayList.Rows.Count));
                 Assert.Equal("歌曲总数：2 首", App.Ui(() => app.Get<Label>("lblPlayListSum").Text));
+            }
+        }
+
+        [Fact]
+        public void StartsOnAChartAndPlaysTheLastSong()
+        {
+            using (App app = new App(s =>
+            {
+                s.iStartShow = 2; s.iStartShowRank = 0; s.SaveSettings_0();
+                s.bAutoPlay = true; s.iRecordLastPlay = 1; s.SaveSettings_1();
+            }, PlaylistTests.TwoSongs))
+            {
+                PlaylistTests.WaitPlaying(app, 1);
+                ComboBox cboRank = app.Get<ComboBox>("cboRank");
+                Assert.True(App.Ui(() => cboRank.Visible && cboRank.SelectedIndex == 1));
+                App.Wait(() => app.Main.dgvList.Rows.Count == 3);
+                Assert.False(App.Ui(() => app.Get<ctlHelper>("ctlHelper").Visible));
+            }
+        }
+
+        [Fact]
+        public void ALastSongPastTheEndOfThePlaylistFallsBackToTheFirst()
+        {
+            using (App app = new App(s => { s.bAutoPlay = true; s.iRecordLastPlay = 7; s.SaveSettings_1(); }, PlaylistTests.TwoSongs))
+                PlaylistTests.WaitPlaying(app, 0);
+        }
+
+        [Fact]
+        public void StartsOnTheLastSearch()
+        {
+            using (App app = new App())
+                app.Search("Mara");
+            using (App app = new App(s => { s.iStartShow = 1; s.SaveSettings_0(); }))
+            {
+                Assert.Equal(2, App.Ui(() => app.Main.dgvList.Rows.Count));
+                Assert.Equal("Paper Satellites", App.Ui(() => app.Main.dgvList.Rows[0].Cells["name"].Value));
+                Assert.False(App.Ui(() => app.Get<ctlHelper>("ctlHelper").Visible));
+            }
+        }
+
+        [Fact]
+        public void PlaylistAndPlayerStateAreKeptOnExit()
+        {
+            string dir;
+            using (App app = new App(null, PlaylistTests.TwoSongs))
+            {
+                dir = app.Dir;
+                app.Call("pnlVolMain_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 30, 2, 0));
+                app.Call("picMode3_Click", null, null);
+                app.Call("picVol_Click", null, null);
+                app.Call("pnlHidePlayList_Click", null, null);
+                app.Call("dgvPlayList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 2));
+                PlaylistTests.WaitPlaying(app, 2);
+                app.Set("iPlayListRow", 0);
+                app.Call("tsmiRemove_Click", null, null);
+            }
+            Setting set = new Setting();
+            Assert.Equal(new object[] { 60, 2, true, false, 1 }, new object[] { set.iVolume, set.iMode, set.bMute, set.bOpenPlayList, set.iRecordLastPlay });
+            using (App app = new App(null, null, dir))
+            {
+                Assert.Equal(new[] { "Paper Satellites", "草原上的风" }, PlaylistTests.PlayList(app));
+                Assert.Equal("false", App.Ui(() => app.Main.dgvPlayList.Rows[1].Cells["colLrcEnable"].Value));
+                AxWindowsMediaPlayer player = app.Get<AxWindowsMediaPlayer>("Player");
+                Assert.Equal(60, App.Ui(() => player.settings.volume));
+                Assert.True(App.Ui(() => player.settings.mute));
+                Assert.Equal(2, app.Get<int>("mode"));
+                Assert.False(App.Ui(() => app.Get<Panel>("pnlPlayList").Visible));
+                Assert.Equal(1, app.Get<int>("currentNum"));
+                Assert.True(App.Ui(() => app.Main.dgvPlayList.Rows[1].Selected));
+            }
+        }
+
+        [Fact]
+        public void ABadConfigIsRewrittenWithTheDefaults()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "musicbox-tests", System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "GMusic"));
+            File.WriteAllText(Path.Combine(dir, "GMusic", "Config.xml"), "<Config><Mode>0</Mode><Volume>loud</Volume></Config>");
+            using (App app = new App(null, null, dir))
+            {
+                Assert.Equal(80, App.Ui(() => app.Get<AxWindowsMediaPlayer>("Player").settings.volume));
+                Assert.Equal(1, app.Get<int>("mode"));
+                Assert.Contains("<Volume>80</Volume>", File.ReadAllText(app.File("Config.xml")));
             }
         }
     }
