@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -14,14 +15,14 @@ namespace MusicBox.Tests
             {
                 strList = app.File("PlayList.xml");
                 string strOut = Path.Combine(app.Dir, "out.xml");
-                Form dlg = App.Modal(() => app.Call("tsmiOutputPlayList_Click", null, null), f => f.Text == "导出播放列表");
+                Form dlg = App.Modal(() => app.Raise("tsmiOutputPlayList", "Click", EventArgs.Empty), f => f.Text == "导出播放列表");
                 Form box = App.Modal(() => App.AnswerFileDialog(dlg, strOut), f => f.Text == "提示信息");
                 App.Ui(() => box.Close());
                 Assert.Contains("<name>草原上的风</name>", File.ReadAllText(strOut));
 
                 string strIn = Path.Combine(app.Dir, "in.xml");
                 File.WriteAllText(strIn, "<songList><song><id>S1006</id><name>Midnight Tram</name><artist>Mara Quill Dex Harlow</artist><hasFullLyrics>false</hasFullLyrics></song></songList>");
-                dlg = App.Modal(() => app.Call("tsmiInputPlayList_Click", null, null), f => f.Text == "导入播放列表");
+                dlg = App.Modal(() => app.Raise("tsmiInputPlayList", "Click", EventArgs.Empty), f => f.Text == "导入播放列表");
                 box = App.Modal(() => App.AnswerFileDialog(dlg, strIn), f => f.Text == "提示信息");
                 App.Ui(() => { box.DialogResult = DialogResult.Yes; });
                 App.Wait(() => app.Main.dgvPlayList.Rows.Count == 1);
@@ -30,7 +31,7 @@ namespace MusicBox.Tests
 
                 // Declining the reload keeps the imported file as the playlist on exit.
                 File.WriteAllText(strIn, "<songList />");
-                dlg = App.Modal(() => app.Call("tsmiInputPlayList_Click", null, null), f => f.Text == "导入播放列表");
+                dlg = App.Modal(() => app.Raise("tsmiInputPlayList", "Click", EventArgs.Empty), f => f.Text == "导入播放列表");
                 box = App.Modal(() => App.AnswerFileDialog(dlg, strIn), f => f.Text == "提示信息");
                 App.Ui(() => { box.DialogResult = DialogResult.No; });
                 App.Wait(() => !box.Visible);

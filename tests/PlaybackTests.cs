@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using AxWMPLib;
 using Google_Music_Box;
@@ -18,18 +19,18 @@ namespace MusicBox.Tests
                 AxWindowsMediaPlayer player = app.Get<AxWindowsMediaPlayer>("Player");
                 Assert.Equal(WMPPlayState.wmppsReady, App.Ui(() => player.playState));
                 // The Ready state starts the current song.
-                app.Call("picPlay_Click", null, null);
+                app.Raise("picPlay", "Click", EventArgs.Empty);
                 PlaylistTests.WaitPlaying(app, 0);
                 App.Wait(() => app.Get<Label>("lblTotalTime").Text == "00:26");
-                app.Call("picPlay_Click", null, null);
+                app.Raise("picPlay", "Click", EventArgs.Empty);
                 Assert.Equal(WMPPlayState.wmppsPaused, App.Ui(() => player.playState));
-                app.Call("picPlay_Click", null, null);
+                app.Raise("picPlay", "Click", EventArgs.Empty);
                 Assert.Equal(WMPPlayState.wmppsPlaying, App.Ui(() => player.playState));
 
                 // A click on the bar seeks in proportion to its width.
                 Panel pnlProMain = app.Get<Panel>("pnlProMain");
                 int iWidth = App.Ui(() => pnlProMain.Width);
-                app.Call("pnlProMain_MouseClick", null, At(iWidth / 2));
+                app.Raise("pnlProMain", "MouseClick", At(iWidth / 2));
                 App.Wait(() => player.Ctlcontrols.currentPosition >= 12);
                 App.Wait(() => app.Get<Label>("lblCurrentTime").Text.StartsWith("00:1"));
 
@@ -45,29 +46,29 @@ namespace MusicBox.Tests
         {
             using (App app = new App(null, PlaylistTests.TwoSongs))
             {
-                app.Call("picNext_Click", null, null);
+                app.Raise("picNext", "Click", EventArgs.Empty);
                 PlaylistTests.WaitPlaying(app, 1);
-                app.Call("picNext_Click", null, null);
+                app.Raise("picNext", "Click", EventArgs.Empty);
                 PlaylistTests.WaitPlaying(app, 2);
-                app.Call("picNext_Click", null, null);
+                app.Raise("picNext", "Click", EventArgs.Empty);
                 PlaylistTests.WaitPlaying(app, 0);
-                app.Call("picPre_Click", null, null);
+                app.Raise("picPre", "Click", EventArgs.Empty);
                 PlaylistTests.WaitPlaying(app, 2);
 
                 // Repeat one.
-                app.Call("picMode3_Click", null, null);
+                app.Raise("picMode3", "Click", EventArgs.Empty);
                 Assert.Equal(2, app.Get<int>("mode"));
-                app.Call("picNext_Click", null, null);
+                app.Raise("picNext", "Click", EventArgs.Empty);
                 PlaylistTests.WaitPlaying(app, 2);
 
                 // Shuffle plays every song once before the order comes round again.
-                app.Call("picMode1_MouseClick", null, At(1));
+                app.Raise("picMode1", "MouseClick", At(1));
                 Assert.Equal(0, app.Get<int>("mode"));
                 System.Collections.Generic.HashSet<int> played = new System.Collections.Generic.HashSet<int>();
                 for (int i = 0; i < 3; i++)
                 {
                     int iNext = App.Ui(() => app.Main.NextPlay(0));
-                    app.Call("picNext_Click", null, null);
+                    app.Raise("picNext", "Click", EventArgs.Empty);
                     PlaylistTests.WaitPlaying(app, iNext);
                     played.Add(iNext);
                 }
@@ -84,15 +85,15 @@ namespace MusicBox.Tests
                 // Config's default volume 80 is restored through ChangeVol(80 / 2).
                 Assert.Equal(80, App.Ui(() => player.settings.volume));
                 Assert.Equal(40, App.Ui(() => app.Get<Panel>("pnlVolAlready").Width));
-                app.Call("pnlVolMain_MouseClick", null, At(25));
+                app.Raise("pnlVolMain", "MouseClick", At(25));
                 Assert.Equal(50, App.Ui(() => player.settings.volume));
-                app.Call("pnlVolRight_Click", null, null);
+                app.Raise("pnlVolRight", "Click", EventArgs.Empty);
                 Assert.Equal(100, App.Ui(() => player.settings.volume));
-                app.Call("pnlVolLeft_Click", null, null);
+                app.Raise("pnlVolLeft", "Click", EventArgs.Empty);
                 Assert.Equal(0, App.Ui(() => player.settings.volume));
-                app.Call("picVol_Click", null, null);
+                app.Raise("picVol", "Click", EventArgs.Empty);
                 Assert.True(App.Ui(() => player.settings.mute));
-                app.Call("picVol_Click", null, null);
+                app.Raise("picVol", "Click", EventArgs.Empty);
                 Assert.False(App.Ui(() => player.settings.mute));
             }
         }
@@ -104,9 +105,9 @@ namespace MusicBox.Tests
             {
                 frmTips tips = app.Get<frmTips>("frmTips");
                 Assert.Equal(0, App.Ui(() => tips.CurrentState));
-                app.Call("dgvPlayList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                app.Raise("dgvPlayList", "CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
                 App.Wait(() => tips.CurrentState == 2);
-                app.Call("dgvPlayList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1));
+                app.Raise("dgvPlayList", "CellDoubleClick", new DataGridViewCellEventArgs(0, 1));
                 Assert.True(App.Ui(() => app.Get<Timer>("timerInterval").Enabled));
                 App.Wait(() => !app.Get<Timer>("timerInterval").Enabled);
                 Assert.Equal("Paper Satellites", app.Get<string>("currentName"));
@@ -114,7 +115,7 @@ namespace MusicBox.Tests
 
                 // With the tip turned off, a new song shows none.
                 app.Main.bMusicTip = false;
-                app.Call("dgvPlayList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 2));
+                app.Raise("dgvPlayList", "CellDoubleClick", new DataGridViewCellEventArgs(0, 2));
                 Assert.Equal(0, App.Ui(() => tips.CurrentState));
             }
         }

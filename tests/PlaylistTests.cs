@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -31,16 +32,16 @@ namespace MusicBox.Tests
             using (App app = new App())
             {
                 app.Search("Mara");
-                app.Call("dgvList_CellContentClick", null, new DataGridViewCellEventArgs(1, 1));
+                app.Raise("dgvList", "CellContentClick", new DataGridViewCellEventArgs(1, 1));
                 WaitPlaying(app, 0);
                 Assert.Equal(new[] { "Midnight Tram" }, PlayList(app));
                 Assert.EndsWith("/music/audio?id=S1006", App.Ui(() => app.Main.dgvPlayList.Rows[0].Cells["colUrl"].Value.ToString()));
                 Assert.StartsWith("Midnight Tram - Mara Quill Dex Harlow - ", App.Ui(() => app.Main.Text));
 
-                app.Call("dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(6, 0));
+                app.Raise("dgvList", "CellDoubleClick", new DataGridViewCellEventArgs(6, 0));
                 WaitPlaying(app, 1);
                 app.Set("iListRow", 0);
-                app.Call("tsmiPlay_Click", null, null);
+                app.Raise("tsmiPlay", "Click", EventArgs.Empty);
                 WaitPlaying(app, 2);
                 Assert.Equal(new[] { "Midnight Tram", "Paper Satellites", "Paper Satellites" }, PlayList(app));
             }
@@ -52,33 +53,33 @@ namespace MusicBox.Tests
             using (App app = new App())
             {
                 app.Search("海边");
-                app.Call("dgvList_CellContentClick", null, new DataGridViewCellEventArgs(2, 0));
+                app.Raise("dgvList", "CellContentClick", new DataGridViewCellEventArgs(2, 0));
                 Assert.Equal(new[] { "晚风里的灯塔" }, PlayList(app));
                 Assert.Equal("", App.Ui(() => app.Main.dgvPlayList.Rows[0].Cells["colUrl"].Value));
                 Assert.Equal("歌曲总数：1 首", App.Ui(() => app.Get<Label>("lblPlayListSum").Text));
 
                 // A check box click toggles its row and the buttons follow the count of checked rows.
                 Button btnMultiAdd = app.Get<Button>("btnMultiAdd");
-                app.Call("dgvList_CellClick", null, new DataGridViewCellEventArgs(0, 1));
+                app.Raise("dgvList", "CellClick", new DataGridViewCellEventArgs(0, 1));
                 Assert.True(App.Ui(() => btnMultiAdd.Enabled));
-                app.Call("dgvList_CellClick", null, new DataGridViewCellEventArgs(0, 1));
+                app.Raise("dgvList", "CellClick", new DataGridViewCellEventArgs(0, 1));
                 Assert.False(App.Ui(() => btnMultiAdd.Enabled));
-                app.Call("dgvList_CellClick", null, new DataGridViewCellEventArgs(0, 1));
-                app.Call("btnMultiAdd_Click", null, null);
+                app.Raise("dgvList", "CellClick", new DataGridViewCellEventArgs(0, 1));
+                app.Raise("btnMultiAdd", "Click", EventArgs.Empty);
                 App.Wait(() => app.Main.dgvPlayList.Rows.Count == 2);
                 Assert.Equal(new[] { "晚风里的灯塔", "雨巷来信" }, PlayList(app));
                 Assert.False(App.Ui(() => btnMultiAdd.Enabled));
 
                 App.Ui(() => { app.Main.chkAll.Checked = true; });
                 Assert.All(App.Ui(() => app.Main.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray()), v => Assert.Equal("true", v));
-                app.Call("btnMultiPlay_Click", null, null);
+                app.Raise("btnMultiPlay", "Click", EventArgs.Empty);
                 WaitPlaying(app, 2);
                 Assert.Equal(new[] { "晚风里的灯塔", "雨巷来信", "晚风里的灯塔", "雨巷来信" }, PlayList(app));
                 Assert.False(App.Ui(() => app.Main.chkAll.Checked));
 
                 // Enter on a selected result checks it.
                 App.Ui(() => { app.Main.dgvList.Rows[0].Selected = true; });
-                app.Call("dgvList_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                app.Raise("dgvList", "KeyDown", new KeyEventArgs(Keys.Enter));
                 Assert.Equal("true", App.Ui(() => app.Main.dgvList.Rows[0].Cells[0].Value));
                 Assert.True(App.Ui(() => btnMultiAdd.Enabled));
             }
@@ -89,7 +90,7 @@ namespace MusicBox.Tests
         {
             using (App app = new App(null, TwoSongs))
             {
-                app.Call("dgvPlayList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1));
+                app.Raise("dgvPlayList", "CellDoubleClick", new DataGridViewCellEventArgs(0, 1));
                 WaitPlaying(app, 1);
                 Assert.Equal("Paper Satellites - Mara Quill - 谷歌音乐盒", App.Ui(() => app.Main.Text));
                 Assert.Equal("Paper Satellites - Mara Quill - 谷歌音乐盒", App.Ui(() => app.Get<NotifyIcon>("notifyIcon").Text));
@@ -97,12 +98,12 @@ namespace MusicBox.Tests
                 Assert.NotEqual(0, App.Ui(() => app.Get<frmTips>("frmTips").CurrentState));
 
                 App.Ui(() => { app.Main.dgvPlayList.ClearSelection(); app.Main.dgvPlayList.Rows[2].Selected = true; });
-                app.Call("dgvPlayList_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                app.Raise("dgvPlayList", "KeyDown", new KeyEventArgs(Keys.Enter));
                 WaitPlaying(app, 2);
                 Assert.Equal(Color.RoyalBlue, App.Ui(() => app.Main.dgvPlayList.Rows[1].Cells[0].Style.ForeColor));
 
                 app.Set("iPlayListRow", 0);
-                app.Call("tsmiPlayListPlay_Click", null, null);
+                app.Raise("tsmiPlayListPlay", "Click", EventArgs.Empty);
                 WaitPlaying(app, 0);
             }
         }
@@ -112,27 +113,27 @@ namespace MusicBox.Tests
         {
             using (App app = new App(null, TwoSongs))
             {
-                app.Call("dgvPlayList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 2));
+                app.Raise("dgvPlayList", "CellDoubleClick", new DataGridViewCellEventArgs(0, 2));
                 WaitPlaying(app, 2);
                 // Removing a row above the current one moves the current index with its song.
                 app.Set("iPlayListRow", 0);
-                app.Call("tsmiRemove_Click", null, null);
+                app.Raise("tsmiRemove", "Click", EventArgs.Empty);
                 Assert.Equal(new[] { "Paper Satellites", "草原上的风" }, PlayList(app));
                 Assert.Equal(1, app.Get<int>("currentNum"));
                 Assert.Equal(2, App.Ui(() => app.Get<AxWindowsMediaPlayer>("Player").currentPlaylist.count));
 
                 // Removing the playing last row goes on with the first song.
                 App.Ui(() => { app.Main.dgvPlayList.ClearSelection(); app.Main.dgvPlayList.Rows[1].Selected = true; });
-                app.Call("dgvPlayList_KeyDown", null, new KeyEventArgs(Keys.Delete));
+                app.Raise("dgvPlayList", "KeyDown", new KeyEventArgs(Keys.Delete));
                 Assert.Equal(new[] { "Paper Satellites" }, PlayList(app));
                 WaitPlaying(app, 0);
                 Assert.Equal("歌曲总数：1 首", App.Ui(() => app.Get<Label>("lblPlayListSum").Text));
 
-                Form box = App.Modal(() => app.Call("picClear_Click", null, null));
+                Form box = App.Modal(() => app.Raise("picClear", "Click", EventArgs.Empty));
                 App.Ui(() => { box.DialogResult = DialogResult.Cancel; });
                 App.Wait(() => !box.Visible);
                 Assert.Single(PlayList(app));
-                box = App.Modal(() => app.Call("picClear_Click", null, null));
+                box = App.Modal(() => app.Raise("picClear", "Click", EventArgs.Empty));
                 App.Ui(() => { box.DialogResult = DialogResult.OK; });
                 App.Wait(() => app.Main.dgvPlayList.Rows.Count == 0);
                 Assert.Equal("歌曲总数：0 首", App.Ui(() => app.Get<Label>("lblPlayListSum").Text));

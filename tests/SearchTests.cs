@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -34,7 +35,7 @@ namespace MusicBox.Tests
         {
             using (App app = new App())
             {
-                Form box = App.Modal(() => app.Call("picSearch_Click", null, null));
+                Form box = App.Modal(() => app.Raise("picSearch", "Click", EventArgs.Empty));
                 Assert.Equal("提示信息", App.Ui(() => box.Text));
                 App.Ui(() => box.Close());
                 Assert.True(App.Ui(() => app.Get<PictureBox>("picSearch").Enabled));
@@ -46,7 +47,7 @@ namespace MusicBox.Tests
         {
             using (App app = new App())
             {
-                app.Call("picRank_Click", null, null);
+                app.Raise("picRank", "Click", EventArgs.Empty);
                 ComboBox cboRank = app.Get<ComboBox>("cboRank");
                 Assert.True(App.Ui(() => cboRank.Visible && !app.Get<TextBox>("txtSearch").Visible));
                 App.Ui(() => { cboRank.SelectedIndex = 1; });
@@ -67,12 +68,12 @@ namespace MusicBox.Tests
         {
             using (App app = new App())
             {
-                app.Call("picRank_Click", null, null);
+                app.Raise("picRank", "Click", EventArgs.Empty);
                 App.Ui(() => { app.Get<ComboBox>("cboRank").SelectedIndex = 6; });
                 App.Wait(() => app.Get<ComboBox>("cboRank").Enabled && !app.Get<Panel>("pnlInfo").Visible);
                 Assert.Equal(3, Names(app).Length);
 
-                app.Call("picFilter_Click", null, null);
+                app.Raise("picFilter", "Click", EventArgs.Empty);
                 Panel pnlFilter = app.Get<Panel>("pnlFilter");
                 Panel pnlMain = app.Get<Panel>("pnlMain");
                 Assert.True(App.Ui(() => pnlFilter.Visible && pnlFilter.Right == pnlMain.Right));
@@ -96,13 +97,13 @@ namespace MusicBox.Tests
             using (App app = new App())
             {
                 app.Search("海边");
-                app.Call("dgvList_CellMouseMove", null, new DataGridViewCellMouseEventArgs(6, 1, 5, 5, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0)));
+                app.Raise("dgvList", "CellMouseMove", new DataGridViewCellMouseEventArgs(6, 1, 5, 5, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0)));
                 App.Wait(() => app.Get<Panel>("pnlMusicInfo").Visible);
                 Assert.Equal("雨巷来信", App.Ui(() => app.Get<Label>("lblMusicName").Text));
                 Assert.Equal("林予安 周北辰", App.Ui(() => app.Get<Label>("lblMusicArtist").Text));
                 App.Wait(() => app.Get<PictureBox>("picCover").Image.Size == new Size(120, 120));
 
-                app.Call("dgvList_MouseLeave", null, null);
+                app.Raise("dgvList", "MouseLeave", EventArgs.Empty);
                 Assert.False(App.Ui(() => app.Get<Panel>("pnlMusicInfo").Visible));
             }
         }
@@ -126,16 +127,16 @@ namespace MusicBox.Tests
             {
                 app.Search("雨巷");
                 MouseEventArgs right = new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0);
-                app.Call("dgvList_CellMouseDown", null, new DataGridViewCellMouseEventArgs(8, 0, 5, 5, right));
+                app.Raise("dgvList", "CellMouseDown", new DataGridViewCellMouseEventArgs(8, 0, 5, 5, right));
                 App.Ui(() => app.Get<ContextMenuStrip>("cmsFun").Close());
-                app.Call("tsmiSearch_Click", null, null);
+                app.Raise("tsmiSearch", "Click", EventArgs.Empty);
                 App.Wait(() => app.Get<PictureBox>("picSearch").Enabled && !app.Get<Panel>("pnlInfo").Visible);
                 Assert.Equal(new[] { "晚风里的灯塔", "雨巷来信" }, Names(app));
 
                 app.Call("AddToList", 1, false);
-                app.Call("dgvPlayList_CellMouseDown", null, new DataGridViewCellMouseEventArgs(0, 0, 5, 5, right));
+                app.Raise("dgvPlayList", "CellMouseDown", new DataGridViewCellMouseEventArgs(0, 0, 5, 5, right));
                 App.Ui(() => app.Get<ContextMenuStrip>("cmsPlayListFun").Close());
-                app.Call("tsmiPlayListSearch_Click", null, null);
+                app.Raise("tsmiPlayListSearch", "Click", EventArgs.Empty);
                 App.Wait(() => app.Get<PictureBox>("picSearch").Enabled && !app.Get<Panel>("pnlInfo").Visible);
                 Assert.Equal("雨巷来信", App.Ui(() => app.Get<TextBox>("txtSearch").Text));
                 Assert.Equal(new[] { "雨巷来信" }, Names(app));

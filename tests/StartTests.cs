@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using AxWMPLib;
@@ -66,14 +67,14 @@ namespace MusicBox.Tests
             using (App app = new App(null, PlaylistTests.TwoSongs))
             {
                 dir = app.Dir;
-                app.Call("pnlVolMain_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 30, 2, 0));
-                app.Call("picMode3_Click", null, null);
-                app.Call("picVol_Click", null, null);
-                app.Call("pnlHidePlayList_Click", null, null);
-                app.Call("dgvPlayList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 2));
+                app.Raise("pnlVolMain", "MouseClick", new MouseEventArgs(MouseButtons.Left, 1, 30, 2, 0));
+                app.Raise("picMode3", "Click", EventArgs.Empty);
+                app.Raise("picVol", "Click", EventArgs.Empty);
+                app.Raise("pnlHidePlayList", "Click", EventArgs.Empty);
+                app.Raise("dgvPlayList", "CellDoubleClick", new DataGridViewCellEventArgs(0, 2));
                 PlaylistTests.WaitPlaying(app, 2);
                 app.Set("iPlayListRow", 0);
-                app.Call("tsmiRemove_Click", null, null);
+                app.Raise("tsmiRemove", "Click", EventArgs.Empty);
             }
             Setting set = new Setting();
             Assert.Equal(new object[] { 60, 2, true, false, 1 }, new object[] { set.iVolume, set.iMode, set.bMute, set.bOpenPlayList, set.iRecordLastPlay });
