@@ -237,7 +237,7 @@ namespace Google_Music_Box
             // 
             this.nudSongNums.Location = new System.Drawing.Point(120, 68);
             this.nudSongNums.Maximum = new decimal(new int[] {
-            1000,
+            32767,
             0,
             0,
             0});
