@@ -21,9 +21,6 @@ namespace MusicBox.Tests
         // A control of a window, or another private field; call on the UI thread.
         static T F<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
 
-        // Raises an event of a control of another window, as App.Raise does for the main window's.
-        static void Raise(object control, string evt, EventArgs e) { App.Ui(() => control.GetType().GetMethod("On" + evt, Any, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e })); }
-
         static void Press(Form f, string button) { App.Ui(() => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick()); }
 
         static Form OpenFromPlayList(App app, int row, string item, Func<Form, bool> which)
@@ -101,7 +98,7 @@ namespace MusicBox.Tests
                     F<NumericUpDown>(f, "nudSongNums").Value = 0;
                 });
                 TextBox key = App.Ui(() => F<TextBox>(f, "txtKey0"));
-                Raise(key, "KeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.H));
+                App.Raise(key, "KeyDown", new KeyEventArgs(Keys.Control | Keys.Shift | Keys.H));
                 Assert.Equal("Ctrl + Shift + H", App.Ui(() => key.Text));
                 Press(f, "确定");
                 App.Wait(() => !f.Visible);
@@ -185,7 +182,7 @@ namespace MusicBox.Tests
             using (App app = new App())
             {
                 ctlHelper h = app.Get<ctlHelper>("ctlHelper");
-                Func<string, string> click = arrow => { Raise(App.Ui(() => F<PictureBox>(h, arrow)), "Click", EventArgs.Empty); return App.Ui(() => F<MultiLabel>(h, "mlblContent").Text); };
+                Func<string, string> click = arrow => { App.Raise(App.Ui(() => F<PictureBox>(h, arrow)), "Click", EventArgs.Empty); return App.Ui(() => F<MultiLabel>(h, "mlblContent").Text); };
                 string first = App.Ui(() => F<MultiLabel>(h, "mlblContent").Text);
                 string[] right = Enumerable.Range(0, 5).Select(i => click("picRight")).ToArray();
                 string[] left = Enumerable.Range(0, 5).Select(i => click("picLeft")).ToArray();
