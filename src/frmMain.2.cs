@@ -694,6 +694,8 @@ namespace Google_Music_Box
                 // Join blocks the UI thread until the link is resolved and playback starts, so the
                 // title update below sees the final currentNum.
                 nt.Join();
+                // The worker set the playing row's style; Mono repaints the grid only when asked.
+                dgvPlayList.Invalidate();
             }
 
             ChangeTitle(dgvPlayList.Rows[currentNum].Cells[0].Value.ToString(),
@@ -1059,6 +1061,8 @@ namespace Google_Music_Box
 
         private void ShowTips(string name, string info)
         {
+            // Mono activates the tip although it shows without activation, so the focus is handed back.
+            Control focused = ContainsFocus ? ActiveControl : null;
             frmTips.Hide();
 
             frmTips.SetBackgroundBitmap(Resources.tips_bk, Color.FromArgb(255, 0, 255));
@@ -1068,6 +1072,8 @@ namespace Google_Music_Box
             Rectangle rCloseButton = new Rectangle(frmTips.Width - 25, 1, 25, 25);
 
             frmTips.ShowForm(name, info, rTitle, rMsg, rCloseButton);
+            if (focused != null)
+                focused.Focus();
 
             timerInterval.Stop();
         }

@@ -106,6 +106,8 @@ namespace Google_Music_Box
             // and exits instead of hiding to the tray.
             bShowCloseMsg = false;
             iCloseWay = 1;
+            // Closed first, as Mono's Application.Exit raises no FormClosed, where the state is saved.
+            Close();
             Application.Exit();
         }
 

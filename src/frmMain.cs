@@ -282,15 +282,14 @@ namespace Google_Music_Box
                         PlaySong(currentNum, 1);
                 }
                 else
-                    if (Set.bAutoPlay)
+                    if (Set.bAutoPlay && dgvPlayList.Rows.Count > 0)
                         PlaySong(0, 1);
             }
             catch
             {
-                // The first row is only a fallback. PlaySong(0, 1) still throws if the playlist is
-                // empty, and nothing here catches that.
+                // The first row is only a fallback; an empty playlist plays nothing.
                 currentNum = 0;
-                if (Set.bAutoPlay)
+                if (Set.bAutoPlay && dgvPlayList.Rows.Count > 0)
                     PlaySong(0, 1);
             }            
         }
@@ -356,6 +355,8 @@ namespace Google_Music_Box
             Set.iMode = mode;
             Set.SaveClosed();
             UnRsgistHotKey();
+            // Mono would otherwise remove the tray icon only once the display is gone.
+            notifyIcon.Visible = false;
         }
         #endregion
         #region DataInitIndex
@@ -654,6 +655,8 @@ namespace Google_Music_Box
             dgvList.Columns["name"].DisplayIndex = 1;
             dgvList.Columns["artist"].DisplayIndex = 2;
             dgvList.Columns["album"].DisplayIndex = 3;
+            // Lays the list out again so the fill columns take its width (Mono waits for a layout).
+            dgvList.PerformLayout();
             dgvList.Refresh();
         }
         #endregion
@@ -688,6 +691,7 @@ namespace Google_Music_Box
                 dgvList.Columns["artistId"].Visible = false;
             }
             catch (Exception) { }
+            dgvList.PerformLayout();
         }
         #endregion
         #endregion

@@ -109,6 +109,20 @@ namespace MusicBox.Tests
         }
 
         [Fact]
+        public void TheSongTipLeavesTheFocusInTheMainWindow()
+        {
+            using (App app = new App(null, TwoSongs))
+            {
+                App.Ui(() => app.Main.dgvPlayList.Focus());
+                Assert.True(App.Ui(() => app.Main.dgvPlayList.Focused));
+                app.Raise("dgvPlayList", "CellDoubleClick", new DataGridViewCellEventArgs(0, 1));
+                WaitPlaying(app, 1);
+                App.Wait(() => app.Get<frmTips>("frmTips").CurrentState == 2);
+                Assert.True(App.Ui(() => app.Main.dgvPlayList.Focused));
+            }
+        }
+
+        [Fact]
         public void RemovingAndClearingKeepTheCurrentSong()
         {
             using (App app = new App(null, TwoSongs))

@@ -31,6 +31,20 @@ namespace MusicBox.Tests
         }
 
         [Fact]
+        public void TheTextColumnsFillTheListWhenThePlaylistIsHidden()
+        {
+            using (App app = new App())
+            {
+                app.Raise("pnlHidePlayList", "Click", EventArgs.Empty);
+                app.Search("Mara");
+                DataGridView dgv = app.Main.dgvList;
+                int[] text = App.Ui(() => new[] { "name", "artist", "album" }.Select(n => dgv.Columns[n].Width).ToArray());
+                int rest = App.Ui(() => dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.InheritedAutoSizeMode != DataGridViewAutoSizeColumnMode.Fill).Sum(c => c.Width));
+                Assert.InRange(App.Ui(() => dgv.DisplayRectangle.Width) - rest - text.Sum(), 0, 3);
+            }
+        }
+
+        [Fact]
         public void EmptyKeywordIsRefusedWithAMessage()
         {
             using (App app = new App())

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AxWMPLib;
 using Google_Music_Box;
+using WMPLib;
 using Xunit;
 
 namespace MusicBox.Tests
@@ -48,6 +50,16 @@ namespace MusicBox.Tests
         }
 
         [Fact]
+        public void AutoPlayWithAnEmptyPlaylistStartsAndPlaysNothing()
+        {
+            using (App app = new App(s => { s.bAutoPlay = true; s.SaveSettings_1(); }, "<songList />"))
+            {
+                Assert.True(App.Ui(() => app.Main.Visible));
+                Assert.Equal(WMPPlayState.wmppsUndefined, App.Ui(() => app.Get<AxWindowsMediaPlayer>("Player").playState));
+            }
+        }
+
+        [Fact]
         public void StartsOnTheLastSearch()
         {
             using (App app = new App())
@@ -89,6 +101,22 @@ namespace MusicBox.Tests
                 Assert.False(App.Ui(() => app.Get<Panel>("pnlPlayList").Visible));
                 Assert.Equal(1, app.Get<int>("currentNum"));
                 Assert.True(App.Ui(() => app.Main.dgvPlayList.Rows[1].Selected));
+            }
+        }
+
+        [Fact]
+        public void TheTrayExitKeepsTheStateAndEnds()
+        {
+            using (App app = new App(null, PlaylistTests.TwoSongs))
+            {
+                app.Raise("picMode3", "Click", EventArgs.Empty);
+                app.Raise("pnlHidePlayList", "Click", EventArgs.Empty);
+                app.Set("iPlayListRow", 0);
+                app.Raise("tsmiRemove", "Click", EventArgs.Empty);
+                Assert.True(App.EndsTheLoop(() => app.Raise("tsmiExit", "Click", EventArgs.Empty)));
+                Setting set = new Setting();
+                Assert.Equal(new object[] { 2, false }, new object[] { set.iMode, set.bOpenPlayList });
+                Assert.Equal(new[] { "S1002", "S1013" }, System.Xml.Linq.XDocument.Load(app.File("PlayList.xml")).Descendants("id").Select(x => x.Value));
             }
         }
 
