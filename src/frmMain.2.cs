@@ -181,11 +181,20 @@ namespace Google_Music_Box
 
             XmlDocument xd = new XmlDocument();
             xd.XmlResolver = null;
-            xd.Load("http://www.google.cn/music/songstreaming?id=" + id + "&output=xml&cad=pl_player&sig=" +
-                    GetMD5String("YOUR_SIGNATURE_KEY" + id));
-            string url = xd.SelectSingleNode("results").SelectSingleNode("songStreaming").SelectSingleNode("songUrl")
-                .InnerText;
-            return url;
+            // The callers run on worker threads, so a failed request or a bad answer gives an empty
+            // link, as GetHtml gives empty text, rather than ending the program.
+            try
+            {
+                xd.Load("http://www.google.cn/music/songstreaming?id=" + id + "&output=xml&cad=pl_player&sig=" +
+                        GetMD5String("YOUR_SIGNATURE_KEY" + id));
+                string url = xd.SelectSingleNode("results").SelectSingleNode("songStreaming").SelectSingleNode("songUrl")
+                    .InnerText;
+                return url;
+            }
+            catch
+            {
+                return "";
+            }
 
             #endregion
         }
@@ -919,6 +928,7 @@ namespace Google_Music_Box
                 {
                     foreach (DataGridViewRow dgvr in dgvList.Rows)
                         dgvr.Cells[0].Value = "true";
+                    iCheckNum = dgvList.Rows.Count;
                     btnMultiPlay.Enabled = true;
                     btnMultiAdd.Enabled = true;
                 }
@@ -926,6 +936,7 @@ namespace Google_Music_Box
                 {
                     foreach (DataGridViewRow dgvr in dgvList.Rows)
                         dgvr.Cells[0].Value = "false";
+                    iCheckNum = 0;
                     btnMultiPlay.Enabled = false;
                     btnMultiAdd.Enabled = false;
                 }
@@ -988,6 +999,7 @@ namespace Google_Music_Box
             {
                 dgvr.Cells[0].Value = "false";
             }
+            iCheckNum = 0;
             btnMultiPlay.Enabled = false;
             btnMultiAdd.Enabled = false;
             chkAll.Checked = false;
@@ -1043,6 +1055,7 @@ namespace Google_Music_Box
             {
                 dgvr.Cells[0].Value = "false";
             }
+            iCheckNum = 0;
             btnMultiPlay.Enabled = false;
             btnMultiAdd.Enabled = false;
             chkAll.Checked = false;

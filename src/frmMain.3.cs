@@ -363,7 +363,7 @@ namespace Google_Music_Box
                     if (percentPlayer > 0.01) pnlProLeft.BackgroundImage = Properties.Resources.progress_left2;
                     else pnlProLeft.BackgroundImage = Properties.Resources.progress_left;
 
-                    if (percentPlayer == 0.09) pnlProRight.BackgroundImage = Properties.Resources.progress_right2;
+                    if (percentPlayer > 0.99) pnlProRight.BackgroundImage = Properties.Resources.progress_right2;
                     else pnlProRight.BackgroundImage = Properties.Resources.progress_right;
                 }
                 catch
@@ -388,12 +388,12 @@ namespace Google_Music_Box
 
         /// <summary>
         /// Animates the played bar toward the clicked pixel (currentTime) in steps of
-        /// pnlProMain.Width % 20, then seeks. Example: width 410 gives a step of 10, so a bar at
-        /// 150 reaches a target of 205 in five ticks and then snaps to it.
+        /// pnlProMain.Width % 20, or 20 where that is 0, then seeks. Example: width 410 gives a
+        /// step of 10, so a bar at 150 reaches a target of 205 in five ticks and then snaps to it.
         /// </summary>
         private void timerChangeProgress_Tick(object sender, EventArgs e)
         {
-            int pro = Convert.ToInt16(pnlProMain.Width % 20);
+            int pro = Convert.ToInt16((pnlProMain.Width - 1) % 20 + 1);
 
             if (pnlProAlready.Width + pro < currentTime)
             {
@@ -592,7 +592,8 @@ namespace Google_Music_Box
         {
             if (Player.settings.mute) picVol.Image = Properties.Resources.vol_ico;
             // The bar is about 50 px wide, so the pixel is doubled to get a 0..100 volume.
-            // Example: x = 25 gives volume 50. Choosing a level also puts the unmuted icon back.
+            // Example: x = 25 gives volume 50. Choosing a level also unmutes, with the icon.
+            Player.settings.mute = false;
             Player.settings.volume = e.X * 2;
 
             pnlVolAlready.Width = e.X;
@@ -603,6 +604,7 @@ namespace Google_Music_Box
         private void pnlVolAlready_MouseClick(object sender, MouseEventArgs e)
         {
             if (Player.settings.mute) picVol.Image = Properties.Resources.vol_ico;
+            Player.settings.mute = false;
             Player.settings.volume = e.X * 2;
 
             pnlVolAlready.Width = e.X;
@@ -867,14 +869,17 @@ namespace Google_Music_Box
         {
             try
             {
-                picCover.Image = Properties.Resources.cd_cover_default;
+                // The controls are read and set on the UI thread.
+                BeginInvoke(new MethodInvoker(() => picCover.Image = Properties.Resources.cd_cover_default));
                 WebClient wClient1 = new WebClient();
-                string cur = GetCover(dgvList.Rows[iListRow].Cells["id"].Value.ToString());
+                string cur = GetCover((string)Invoke(new Func<string>(() => dgvList.Rows[iListRow].Cells["id"].Value.ToString())));
 
                 byte[] byteValue = wClient1.DownloadData(cur);
                 //请求图片
                 System.IO.MemoryStream ms1 = new System.IO.MemoryStream(byteValue);
-                picCover.Image = Image.FromStream(ms1);
+                // A copy, as an image read from a stream needs it open, and it is closed below.
+                Image cover = new Bitmap(Image.FromStream(ms1));
+                BeginInvoke(new MethodInvoker(() => picCover.Image = cover));
                 //加载图片
                 ms1.Close();
                 //关闭内存流
@@ -988,7 +993,7 @@ namespace Google_Music_Box
             dgvList.DataSource = ds.Tables["song"];
 
             // Filtering rebuilds the visible rows, so every row's check box and the select-all box
-            // are cleared. With no rows, the bulk add and play buttons are disabled.
+            // are cleared, and the bulk add and play buttons are disabled.
             chkAll.Checked = false;
             ChangeSearchCount();
             if (dgvList.Rows.Count != 0)
@@ -996,6 +1001,9 @@ namespace Google_Music_Box
                 chkAll.Enabled = true;
                 foreach (DataGridViewRow dr in dgvList.Rows)
                     dr.Cells[0].Value = "false";
+                iCheckNum = 0;
+                btnMultiAdd.Enabled = false;
+                btnMultiPlay.Enabled = false;
             }
             else
             {

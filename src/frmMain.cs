@@ -708,7 +708,7 @@ namespace Google_Music_Box
                 {
                     MessageBox.Show("搜索关键字不能为空！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else
+                else if (!bgwGetSearchList.IsBusy)
                 {
                     if (ctlHelper.Visible)
                         ctlHelper.Visible = false;
@@ -716,10 +716,11 @@ namespace Google_Music_Box
                     chkAll.Checked = false;
                     txtSearch.Enabled = false;
                     picSearch.Enabled = false;
+                    cboRank.Enabled = false;
                     // A fresh DataSet keeps tables from the previous result from merging with the
                     // next ReadXml.
                     ds = new DataSet();
-                    bgwGetSearchList.RunWorkerAsync();
+                    bgwGetSearchList.RunWorkerAsync(txtSearch.Text);
                     txtFilter.Text = "";
                 }
               }
@@ -753,7 +754,8 @@ namespace Google_Music_Box
                 chkAll.Checked = false;
                 ds = new DataSet();
                 // RunWorkerAsync throws if a previous download is still running. The combo is
-                // disabled to prevent that here, as the search box is in the search path.
+                // disabled to prevent that here and in the search path, and the search path skips
+                // a search asked for meanwhile.
                 bgwGetSearchList.RunWorkerAsync();
                 txtFilter.Text = "";
             }
@@ -878,13 +880,12 @@ namespace Google_Music_Box
         {
             try
             {
-                // This reads UI controls from the worker thread. Search mode versus chart mode is
-                // decided by which input is currently visible.
-                if (txtSearch.Visible)
+                // A search hands its text to the worker when it starts; a chart hands nothing.
+                if (e.Argument != null)
                 {
-                    // The search text is put into the URL without escaping. Mode 0 marks a search
-                    // and mode 1 a chart for AnalyzeSearchList.
-                    AnalyzeSearchList("http://www.google.cn/music/search?q=" + txtSearch.Text + "&output=xml&num=" + iSongNums, 0);
+                    // The search text is escaped for the URL. Mode 0 marks a search and mode 1 a
+                    // chart for AnalyzeSearchList.
+                    AnalyzeSearchList("http://www.google.cn/music/search?q=" + Uri.EscapeDataString((string)e.Argument) + "&output=xml&num=" + iSongNums, 0);
                 }
                 else
                 {
@@ -911,6 +912,7 @@ namespace Google_Music_Box
         {
             pnlInfo.Hide();
             txtSearch.Enabled = true;
+            picSearch.Enabled = true;
             picSearch.Cursor = Cursors.Hand;
             cboRank.Enabled = true;
             // Disposing the worker here does not stop later calls to RunWorkerAsync. Searching
@@ -928,6 +930,10 @@ namespace Google_Music_Box
                 // reads it again at startup to restore the last list.
                 ds.ReadXml(Path.GetTempPath() + "GMusicList.xml");
                 dgvList.DataSource = ds.Tables["song"];
+                // The new rows start unchecked.
+                iCheckNum = 0;
+                btnMultiPlay.Enabled = false;
+                btnMultiAdd.Enabled = false;
                 if (dgvList.Rows.Count == 0)
                 {
                     DesignListOfNull();

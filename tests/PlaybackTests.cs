@@ -33,6 +33,12 @@ namespace MusicBox.Tests
                 app.Raise("pnlProMain", "MouseClick", At(iWidth / 2));
                 App.Wait(() => player.Ctlcontrols.currentPosition >= 12);
                 App.Wait(() => app.Get<Label>("lblCurrentTime").Text.StartsWith("00:1"));
+                // So does a bar whose width is a multiple of 20.
+                App.Ui(() => { app.Main.Width += 20 - iWidth % 20; });
+                iWidth = App.Ui(() => pnlProMain.Width);
+                Assert.Equal(0, iWidth % 20);
+                app.Raise("pnlProMain", "MouseClick", At(iWidth / 4));
+                App.Wait(() => player.Ctlcontrols.currentPosition < 10, 5);
 
                 // Near the end the next song starts by the play mode (in order).
                 App.Ui(() => { player.Ctlcontrols.currentPosition = 25; });

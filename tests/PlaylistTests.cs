@@ -69,6 +69,18 @@ namespace MusicBox.Tests
                 App.Wait(() => app.Main.dgvPlayList.Rows.Count == 2);
                 Assert.Equal(new[] { "晚风里的灯塔", "雨巷来信" }, PlayList(app));
                 Assert.False(App.Ui(() => btnMultiAdd.Enabled));
+                // The count starts again after an addition, after select-all and after a filter.
+                app.Raise("dgvList", "CellClick", new DataGridViewCellEventArgs(0, 0));
+                app.Raise("dgvList", "CellClick", new DataGridViewCellEventArgs(0, 0));
+                Assert.False(App.Ui(() => btnMultiAdd.Enabled));
+                App.Ui(() => { app.Main.chkAll.Checked = true; });
+                app.Raise("dgvList", "CellClick", new DataGridViewCellEventArgs(0, 0));
+                app.Raise("dgvList", "CellClick", new DataGridViewCellEventArgs(0, 1));
+                Assert.False(App.Ui(() => btnMultiAdd.Enabled));
+                app.Raise("dgvList", "CellClick", new DataGridViewCellEventArgs(0, 0));
+                App.Ui(() => { app.Get<TextBox>("txtFilter").Text = "雨"; });
+                Assert.False(App.Ui(() => btnMultiAdd.Enabled));
+                App.Ui(() => { app.Get<TextBox>("txtFilter").Text = ""; });
 
                 App.Ui(() => { app.Main.chkAll.Checked = true; });
                 Assert.All(App.Ui(() => app.Main.dgvList.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray()), v => Assert.Equal("true", v));
@@ -105,6 +117,12 @@ namespace MusicBox.Tests
                 app.Set("iPlayListRow", 0);
                 app.Raise("tsmiPlayListPlay", "Click", EventArgs.Empty);
                 WaitPlaying(app, 0);
+
+                // A song whose link can't be had is left without one, and the program goes on.
+                App.Ui(() => { app.Main.dgvPlayList.Rows[1].Cells["id"].Value = "S0000"; });
+                app.Raise("dgvPlayList", "CellDoubleClick", new DataGridViewCellEventArgs(0, 1));
+                Assert.Equal(1, app.Get<int>("currentNum"));
+                Assert.Equal("", App.Ui(() => app.Main.dgvPlayList.Rows[1].Cells["colUrl"].Value));
             }
         }
 
@@ -125,19 +143,19 @@ namespace MusicBox.Tests
         [Fact]
         public void RemovingAndClearingKeepTheCurrentSong()
         {
-            using (App app = new App(null, TwoSongs))
+            using (App app = new App(null, TwoSongs.Replace("</songList>", "<song><id>S1004</id><name>Copper Rivers</name><artist>The Lantern Fold</artist><hasFullLyrics>false</hasFullLyrics></song></songList>")))
             {
                 app.Raise("dgvPlayList", "CellDoubleClick", new DataGridViewCellEventArgs(0, 2));
                 WaitPlaying(app, 2);
                 // Removing a row above the current one moves the current index with its song.
                 app.Set("iPlayListRow", 0);
                 app.Raise("tsmiRemove", "Click", EventArgs.Empty);
-                Assert.Equal(new[] { "Paper Satellites", "草原上的风" }, PlayList(app));
+                Assert.Equal(new[] { "Paper Satellites", "草原上的风", "Copper Rivers" }, PlayList(app));
                 Assert.Equal(1, app.Get<int>("currentNum"));
-                Assert.Equal(2, App.Ui(() => app.Get<AxWindowsMediaPlayer>("Player").currentPlaylist.count));
+                Assert.Equal(3, App.Ui(() => app.Get<AxWindowsMediaPlayer>("Player").currentPlaylist.count));
 
-                // Removing the playing last row goes on with the first song.
-                App.Ui(() => { app.Main.dgvPlayList.ClearSelection(); app.Main.dgvPlayList.Rows[1].Selected = true; });
+                // Removing the playing row and the last one goes on with the first song.
+                App.Ui(() => { app.Main.dgvPlayList.ClearSelection(); app.Main.dgvPlayList.Rows[1].Selected = true; app.Main.dgvPlayList.Rows[2].Selected = true; });
                 app.Raise("dgvPlayList", "KeyDown", new KeyEventArgs(Keys.Delete));
                 Assert.Equal(new[] { "Paper Satellites" }, PlayList(app));
                 WaitPlaying(app, 0);

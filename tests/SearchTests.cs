@@ -74,6 +74,15 @@ namespace MusicBox.Tests
                 Assert.Empty(Names(app));
                 Assert.True(App.Ui(() => app.Get<Label>("lblNoneResult").Visible));
                 Assert.False(App.Ui(() => app.Main.chkAll.Enabled));
+
+                // A search asked for while a chart loads is not started over it, and no chart can be
+                // picked while a search runs.
+                TextBox txtSearch = app.Get<TextBox>("txtSearch");
+                App.Ui(() => { cboRank.SelectedIndex = 1; app.Raise("picSearch", "Click", EventArgs.Empty); txtSearch.Text = "Mara"; app.Raise("txtSearch", "KeyPress", new KeyPressEventArgs('\r')); });
+                App.Wait(() => cboRank.Enabled && !app.Get<Panel>("pnlInfo").Visible);
+                Assert.Equal(new[] { "晚风里的灯塔", "雨巷来信", "青石板路" }, Names(app));
+                Assert.False(App.Ui(() => { app.Raise("txtSearch", "KeyPress", new KeyPressEventArgs('\r')); app.Raise("picRank", "Click", EventArgs.Empty); return cboRank.Enabled; }));
+                App.Wait(() => cboRank.Enabled && !app.Get<Panel>("pnlInfo").Visible);
             }
         }
 
