@@ -23,20 +23,20 @@ namespace Google_Music_Box
     /// </summary>
     public static class HotkeyHelper
     {
-        public delegate void HotKeyCallBackHanlder();
+        public delegate void HotKeyCallBackHandler();
 
         [DllImport("user32.dll")]
         private static extern bool RegisterHotKey(IntPtr hWnd, int id, ModifierKeys fsModifiers, Keys vk);
         [DllImport("user32.dll")]
         private static extern bool UnregisterHotKey(IntPtr hWnd, int id);
 
-        private static Dictionary<int, HotKeyCallBackHanlder> keymap = new Dictionary<int, HotKeyCallBackHanlder>();
+        private static Dictionary<int, HotKeyCallBackHandler> keymap = new Dictionary<int, HotKeyCallBackHandler>();
         private static int keyid = 10;
 
         /// <summary>
         /// Throws when the key cannot be registered, for example when another program holds it.
         /// </summary>
-        public static int Regist(IntPtr hWnd, ModifierKeys modifiers, Keys vk, HotKeyCallBackHanlder callBack)
+        public static int Regist(IntPtr hWnd, ModifierKeys modifiers, Keys vk, HotKeyCallBackHandler callBack)
         {
             int id = keyid++;
             if (!RegisterHotKey(hWnd, id, modifiers, vk))
@@ -48,7 +48,7 @@ namespace Google_Music_Box
         /// <summary>
         /// Callers pass a new delegate each time, so callbacks are matched by method and target.
         /// </summary>
-        public static void UnRegist(IntPtr hWnd, HotKeyCallBackHanlder callBack)
+        public static void UnRegist(IntPtr hWnd, HotKeyCallBackHandler callBack)
         {
             foreach (int id in new List<int>(keymap.Keys))
             {
@@ -62,7 +62,7 @@ namespace Google_Music_Box
 
         public static void ProcessHotKey(int id)
         {
-            HotKeyCallBackHanlder callBack;
+            HotKeyCallBackHandler callBack;
             if (keymap.TryGetValue(id, out callBack))
                 callBack();
         }

@@ -168,7 +168,7 @@ namespace Google_Music_Box
             xml.SetNodeValue(setting);
         }
 
-        public void SaveSettings_0()
+        public void SaveGeneral()
         {
             Hashtable setting = new Hashtable(5);
 
@@ -182,7 +182,7 @@ namespace Google_Music_Box
             xml.SetNodeValue(setting);
         }
 
-        public void SaveSettings_1()
+        public void SavePlayback()
         {
             Hashtable setting = new Hashtable(3);
 
@@ -200,7 +200,7 @@ namespace Google_Music_Box
             setting.Add("Volume", this.iVolume);
             setting.Add("Mute", this.bMute);
             setting.Add("OpenPlayList", this.bOpenPlayList);
-            // RecordLastPlay is also written by SaveSettings_1.
+            // RecordLastPlay is also written by SavePlayback.
             setting.Add("RecordLastPlay", this.iRecordLastPlay);
             xml.SetNodeValue(setting);
         }

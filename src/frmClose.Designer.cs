@@ -16,8 +16,8 @@ namespace Google_Music_Box
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmClose));
-            this.cboNoRemClose = new System.Windows.Forms.CheckBox();
-            this.btnCancle = new System.Windows.Forms.Button();
+            this.chkNoRemClose = new System.Windows.Forms.CheckBox();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
             this.rboClose1 = new System.Windows.Forms.RadioButton();
@@ -28,25 +28,25 @@ namespace Google_Music_Box
             ((System.ComponentModel.ISupportInitialize)(this.picwarning)).BeginInit();
             this.SuspendLayout();
             // 
-            // cboNoRemClose
+            // chkNoRemClose
             // 
-            this.cboNoRemClose.AutoSize = true;
-            this.cboNoRemClose.Location = new System.Drawing.Point(8, 92);
-            this.cboNoRemClose.Name = "cboNoRemClose";
-            this.cboNoRemClose.Size = new System.Drawing.Size(72, 16);
-            this.cboNoRemClose.TabIndex = 40;
-            this.cboNoRemClose.Text = "不再提醒";
-            this.cboNoRemClose.UseVisualStyleBackColor = true;
+            this.chkNoRemClose.AutoSize = true;
+            this.chkNoRemClose.Location = new System.Drawing.Point(8, 92);
+            this.chkNoRemClose.Name = "chkNoRemClose";
+            this.chkNoRemClose.Size = new System.Drawing.Size(72, 16);
+            this.chkNoRemClose.TabIndex = 40;
+            this.chkNoRemClose.Text = "不再提醒";
+            this.chkNoRemClose.UseVisualStyleBackColor = true;
             // 
-            // btnCancle
+            // btnCancel
             // 
-            this.btnCancle.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancle.Location = new System.Drawing.Point(202, 88);
-            this.btnCancle.Name = "btnCancle";
-            this.btnCancle.Size = new System.Drawing.Size(75, 23);
-            this.btnCancle.TabIndex = 39;
-            this.btnCancle.Text = "取消";
-            this.btnCancle.UseVisualStyleBackColor = true;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(202, 88);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 39;
+            this.btnCancel.Text = "取消";
+            this.btnCancel.UseVisualStyleBackColor = true;
             // 
             // btnSave
             // 
@@ -120,8 +120,8 @@ namespace Google_Music_Box
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ClientSize = new System.Drawing.Size(284, 122);
             this.Controls.Add(this.panel1);
-            this.Controls.Add(this.cboNoRemClose);
-            this.Controls.Add(this.btnCancle);
+            this.Controls.Add(this.chkNoRemClose);
+            this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnSave);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -139,8 +139,8 @@ namespace Google_Music_Box
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.CheckBox cboNoRemClose;
-        private System.Windows.Forms.Button btnCancle;
+        private System.Windows.Forms.CheckBox chkNoRemClose;
+        private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.RadioButton rboClose1;

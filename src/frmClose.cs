@@ -31,7 +31,7 @@ namespace Google_Music_Box
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (cboNoRemClose.Checked)
+            if (chkNoRemClose.Checked)
             {
                 Set.bShowCloseMsg = false;
                 main.bShowCloseMsg = false;

@@ -38,7 +38,7 @@ namespace Google_Music_Box
         private void Download(string file)
         {
             strFile = file;
-            Match m = Regex.Match(frmMain.GetHtml(frmMain.path + strID), "<a href=\"([^\"]+)\">下载</a>");
+            Match m = Regex.Match(frmMain.GetHtml(frmMain.strDownloadURL + strID), "<a href=\"([^\"]+)\">下载</a>");
             if (m.Success)
                 wc.DownloadFileAsync(new Uri(m.Groups[1].Value.Replace("&amp;", "&")), file);
             else

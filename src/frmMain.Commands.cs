@@ -14,16 +14,16 @@ namespace Google_Music_Box
     public partial class frmMain : Form
     {
         //热键部分
-        public void UnRsgistHotKey()
+        public void UnRegistHotKey()
         {
             // Each callback is passed again as a new delegate. Unregistering therefore only works
             // if HotkeyHelper matches callbacks by the method they target rather than by delegate
             // instance.
-            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHanlder(ControlHideOpen));
-            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHanlder(ControlPlay));
-            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHanlder(ControlPrevious));
-            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHanlder(ControlNext));
-            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHanlder(ControlVol));
+            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHandler(ControlHideOpen));
+            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHandler(ControlPlay));
+            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHandler(ControlPrevious));
+            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHandler(ControlNext));
+            HotkeyHelper.UnRegist(this.Handle, new HotkeyHelper.HotKeyCallBackHandler(ControlVol));
         }
         /// <summary>
         /// Global hotkeys arrive as WM_HOTKEY with the hotkey id in WParam, and HotkeyHelper maps

@@ -88,7 +88,7 @@ namespace Google_Music_Box
             this.picMode2 = new System.Windows.Forms.PictureBox();
             this.picMode3 = new System.Windows.Forms.PictureBox();
             this.lblCurrentTime = new System.Windows.Forms.Label();
-            this.lblSpit = new System.Windows.Forms.Label();
+            this.lblSplit = new System.Windows.Forms.Label();
             this.lblTotalTime = new System.Windows.Forms.Label();
             this.pnlProMain = new System.Windows.Forms.Panel();
             this.pnlProAlready = new System.Windows.Forms.Panel();
@@ -999,7 +999,7 @@ namespace Google_Music_Box
             this.PlayerPanel.Controls.Add(this.picMode2);
             this.PlayerPanel.Controls.Add(this.picMode3);
             this.PlayerPanel.Controls.Add(this.lblCurrentTime);
-            this.PlayerPanel.Controls.Add(this.lblSpit);
+            this.PlayerPanel.Controls.Add(this.lblSplit);
             this.PlayerPanel.Controls.Add(this.lblTotalTime);
             this.PlayerPanel.Controls.Add(this.pnlProMain);
             this.PlayerPanel.Controls.Add(this.picVol);
@@ -1123,16 +1123,16 @@ namespace Google_Music_Box
             this.lblCurrentTime.TabIndex = 8;
             this.lblCurrentTime.Text = "00:00";
             // 
-            // lblSpit
+            // lblSplit
             // 
-            this.lblSpit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblSpit.AutoSize = true;
-            this.lblSpit.ForeColor = System.Drawing.Color.Gray;
-            this.lblSpit.Location = new System.Drawing.Point(609, 12);
-            this.lblSpit.Name = "lblSpit";
-            this.lblSpit.Size = new System.Drawing.Size(11, 12);
-            this.lblSpit.TabIndex = 9;
-            this.lblSpit.Text = "/";
+            this.lblSplit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblSplit.AutoSize = true;
+            this.lblSplit.ForeColor = System.Drawing.Color.Gray;
+            this.lblSplit.Location = new System.Drawing.Point(609, 12);
+            this.lblSplit.Name = "lblSplit";
+            this.lblSplit.Size = new System.Drawing.Size(11, 12);
+            this.lblSplit.TabIndex = 9;
+            this.lblSplit.Text = "/";
             // 
             // lblTotalTime
             // 

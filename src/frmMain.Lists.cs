@@ -203,10 +203,10 @@ namespace Google_Music_Box
         {
             #region Get MD5 Sign
 
-            MD5CryptoServiceProvider m5 = new MD5CryptoServiceProvider();
+            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
             // The hash is returned as 32 uppercase hex digits with BitConverter's dashes removed;
             // bytes come from the system default encoding.
-            return BitConverter.ToString(m5.ComputeHash(Encoding.Default.GetBytes(str))).Replace("-", "");
+            return BitConverter.ToString(md5.ComputeHash(Encoding.Default.GetBytes(str))).Replace("-", "");
 
             #endregion
         }
@@ -856,11 +856,11 @@ namespace Google_Music_Box
                 else
                 {
                     // The link is fetched on a worker thread but joined at once, so the call is
-                    // still synchronous; the result comes back through the shared strID field.
+                    // still synchronous; the result comes back through the shared strMusicURL field.
                     Thread nt = new Thread(ThreadGetMusicURL);
                     nt.Start(row);
                     nt.Join();
-                    nextMediaURL = strID;
+                    nextMediaURL = strMusicURL;
                 }
 
                 AddMusic(dgvList.Rows[row].Cells["name"].Value.ToString(),
@@ -879,7 +879,7 @@ namespace Google_Music_Box
 
         private void ThreadGetMusicURL(object row)
         {
-            strID = GetMP3(dgvList.Rows[(int) row].Cells["id"].Value.ToString());
+            strMusicURL = GetMP3(dgvList.Rows[(int) row].Cells["id"].Value.ToString());
         }
 
         public void AddMusic(string name, string artist, string url, string ID, string lrcEnable)

@@ -62,7 +62,7 @@ namespace Google_Music_Box
 
             if (e.change == WMPPlaylistChangeEventType.wmplcAppend || e.change == WMPPlaylistChangeEventType.wmplcDelete)
             {
-                if (mode == 0) randomPlayList = ShufflePro(dgvPlayList.Rows.Count);
+                if (mode == 0) randomPlayList = Shuffle(dgvPlayList.Rows.Count);
             }
         }
 
@@ -422,14 +422,14 @@ namespace Google_Music_Box
         {
             lblCurrentTime.Visible = false;
             lblTotalTime.Visible = false;
-            lblSpit.Visible = false;
+            lblSplit.Visible = false;
         }
 
         private void ShowProgressInfo()
         {
             lblCurrentTime.Visible = true;
             lblTotalTime.Visible = true;
-            lblSpit.Visible = true;
+            lblSplit.Visible = true;
         }
         #endregion
 
@@ -704,7 +704,7 @@ namespace Google_Music_Box
             {
                 // Build a fresh shuffle order before switching to shuffle, so NextPlay finds one
                 // entry per row.
-                randomPlayList = ShufflePro(dgvPlayList.Rows.Count);
+                randomPlayList = Shuffle(dgvPlayList.Rows.Count);
                 ChangeMode(0);
             }
         }
@@ -754,7 +754,7 @@ namespace Google_Music_Box
         /// list comes back for size 0. Example: size 3 can give [2, 0, 1]. Each value appears
         /// exactly once because the list is only ever changed by swaps.
         /// </summary>
-        public static List<int> ShufflePro(int size)
+        public static List<int> Shuffle(int size)
         {
             int k;
             List<int> randomArray = new List<int>(size);
@@ -806,12 +806,12 @@ namespace Google_Music_Box
         public string SubString(string str, int count)
         {
             //using System.Text
-            byte[] @sbyte = ASCIIEncoding.GetEncoding("GB2312").GetBytes(str.ToCharArray());
+            byte[] bytes = ASCIIEncoding.GetEncoding("GB2312").GetBytes(str.ToCharArray());
 
-            if (@sbyte.Length >= count)
-                return ASCIIEncoding.GetEncoding("GB2312").GetString(@sbyte, 0, count - 2).Replace("?", "") + "...";
+            if (bytes.Length >= count)
+                return ASCIIEncoding.GetEncoding("GB2312").GetString(bytes, 0, count - 2).Replace("?", "") + "...";
             else
-                return ASCIIEncoding.GetEncoding("GB2312").GetString(@sbyte);
+                return ASCIIEncoding.GetEncoding("GB2312").GetString(bytes);
         }
 
         /// <summary>
@@ -871,17 +871,17 @@ namespace Google_Music_Box
             {
                 // The controls are read and set on the UI thread.
                 BeginInvoke(new MethodInvoker(() => picCover.Image = Properties.Resources.cd_cover_default));
-                WebClient wClient1 = new WebClient();
-                string cur = GetCover((string)Invoke(new Func<string>(() => dgvList.Rows[iListRow].Cells["id"].Value.ToString())));
+                WebClient wClient = new WebClient();
+                string coverURL = GetCover((string)Invoke(new Func<string>(() => dgvList.Rows[iListRow].Cells["id"].Value.ToString())));
 
-                byte[] byteValue = wClient1.DownloadData(cur);
+                byte[] byteValue = wClient.DownloadData(coverURL);
                 //请求图片
-                System.IO.MemoryStream ms1 = new System.IO.MemoryStream(byteValue);
+                System.IO.MemoryStream ms = new System.IO.MemoryStream(byteValue);
                 // A copy, as an image read from a stream needs it open, and it is closed below.
-                Image cover = new Bitmap(Image.FromStream(ms1));
+                Image cover = new Bitmap(Image.FromStream(ms));
                 BeginInvoke(new MethodInvoker(() => picCover.Image = cover));
                 //加载图片
-                ms1.Close();
+                ms.Close();
                 //关闭内存流
 
                 MethodInvoker method = new MethodInvoker(ChangeSize);
@@ -1041,16 +1041,16 @@ namespace Google_Music_Box
             {
                 #region GMusic Hot key
                 //global
-                RegistHotKey(Google_Music_Box.ModifierKeys.None, Keys.MediaPlayPause, new HotkeyHelper.HotKeyCallBackHanlder(MediaPlayPause));
-                RegistHotKey(Google_Music_Box.ModifierKeys.None, Keys.MediaNextTrack, new HotkeyHelper.HotKeyCallBackHanlder(MediaNextTrack));
-                RegistHotKey(Google_Music_Box.ModifierKeys.None, Keys.MediaPreviousTrack, new HotkeyHelper.HotKeyCallBackHanlder(MediaPreviousTrack));
-                RegistHotKey(Google_Music_Box.ModifierKeys.None, Keys.MediaStop, new HotkeyHelper.HotKeyCallBackHanlder(MediaStop));
+                RegistHotKey(Google_Music_Box.ModifierKeys.None, Keys.MediaPlayPause, new HotkeyHelper.HotKeyCallBackHandler(MediaPlayPause));
+                RegistHotKey(Google_Music_Box.ModifierKeys.None, Keys.MediaNextTrack, new HotkeyHelper.HotKeyCallBackHandler(MediaNextTrack));
+                RegistHotKey(Google_Music_Box.ModifierKeys.None, Keys.MediaPreviousTrack, new HotkeyHelper.HotKeyCallBackHandler(MediaPreviousTrack));
+                RegistHotKey(Google_Music_Box.ModifierKeys.None, Keys.MediaStop, new HotkeyHelper.HotKeyCallBackHandler(MediaStop));
                 //for gmusic
-                RegistHotKey(KMod[0], KMain[0], new HotkeyHelper.HotKeyCallBackHanlder(ControlHideOpen));
-                RegistHotKey(KMod[1], KMain[1], new HotkeyHelper.HotKeyCallBackHanlder(ControlPlay));
-                RegistHotKey(KMod[2], KMain[2], new HotkeyHelper.HotKeyCallBackHanlder(ControlPrevious));
-                RegistHotKey(KMod[3], KMain[3], new HotkeyHelper.HotKeyCallBackHanlder(ControlNext));
-                RegistHotKey(KMod[4], KMain[4], new HotkeyHelper.HotKeyCallBackHanlder(ControlVol));
+                RegistHotKey(KMod[0], KMain[0], new HotkeyHelper.HotKeyCallBackHandler(ControlHideOpen));
+                RegistHotKey(KMod[1], KMain[1], new HotkeyHelper.HotKeyCallBackHandler(ControlPlay));
+                RegistHotKey(KMod[2], KMain[2], new HotkeyHelper.HotKeyCallBackHandler(ControlPrevious));
+                RegistHotKey(KMod[3], KMain[3], new HotkeyHelper.HotKeyCallBackHandler(ControlNext));
+                RegistHotKey(KMod[4], KMain[4], new HotkeyHelper.HotKeyCallBackHandler(ControlVol));
                 #endregion
             }
             catch
@@ -1064,11 +1064,11 @@ namespace Google_Music_Box
         {
             try
             {
-                RegistHotKey(kModifier[0], kMain[0], new HotkeyHelper.HotKeyCallBackHanlder(ControlHideOpen));//显示程序(默认Control+Alt+G)
-                RegistHotKey(kModifier[1], kMain[1], new HotkeyHelper.HotKeyCallBackHanlder(ControlPlay));//播放暂停
-                RegistHotKey(kModifier[2], kMain[2], new HotkeyHelper.HotKeyCallBackHanlder(ControlPrevious));//上一首
-                RegistHotKey(kModifier[3], kMain[3], new HotkeyHelper.HotKeyCallBackHanlder(ControlNext));//下一首
-                RegistHotKey(kModifier[4], kMain[4], new HotkeyHelper.HotKeyCallBackHanlder(ControlVol));//静音
+                RegistHotKey(kModifier[0], kMain[0], new HotkeyHelper.HotKeyCallBackHandler(ControlHideOpen));//显示程序(默认Control+Alt+G)
+                RegistHotKey(kModifier[1], kMain[1], new HotkeyHelper.HotKeyCallBackHandler(ControlPlay));//播放暂停
+                RegistHotKey(kModifier[2], kMain[2], new HotkeyHelper.HotKeyCallBackHandler(ControlPrevious));//上一首
+                RegistHotKey(kModifier[3], kMain[3], new HotkeyHelper.HotKeyCallBackHandler(ControlNext));//下一首
+                RegistHotKey(kModifier[4], kMain[4], new HotkeyHelper.HotKeyCallBackHandler(ControlVol));//静音
             }
             catch
             {
@@ -1081,7 +1081,7 @@ namespace Google_Music_Box
         /// A failed registration, for example a key already held by another program, is ignored so
         /// that the other hotkeys still get registered.
         /// </summary>
-        public void RegistHotKey(ModifierKeys KMod, Keys KMain, HotkeyHelper.HotKeyCallBackHanlder callback)
+        public void RegistHotKey(ModifierKeys KMod, Keys KMain, HotkeyHelper.HotKeyCallBackHandler callback)
         {
             try
             {

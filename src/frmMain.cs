@@ -29,7 +29,7 @@ namespace Google_Music_Box
         bool bOnlyCancelCheckAll = false;
         DataTable dt = new DataTable();
         DataSet ds = new DataSet();
-        string strID;
+        string strMusicURL;
         Thread thShowMusicInfo;
         int iCheckNum = 0;
         /// <summary>
@@ -37,7 +37,7 @@ namespace Google_Music_Box
         /// </summary>
         int iListRow = -1;
         public bool bChangeNextUrl = true;
-        public static string path = "http://www.google.cn/music/top100/musicdownload?tok=TOKEN_PLACEHOLDER&response=btwdriei&submitBtn=%E6%8F%90%E4%BA%A4&id=";
+        public static string strDownloadURL = "http://www.google.cn/music/top100/musicdownload?tok=TOKEN_PLACEHOLDER&response=btwdriei&submitBtn=%E6%8F%90%E4%BA%A4&id=";
         /// <summary>
         /// The playlist row that is playing or selected. -1 means none, as with an empty playlist.
         /// </summary>
@@ -138,7 +138,7 @@ namespace Google_Music_Box
         private PictureBox picMode2;
         private PictureBox picMode1;
         private Label lblTotalTime;
-        private Label lblSpit;
+        private Label lblSplit;
         private Panel pnlProMain;
         private Panel pnlProRight;
         private Panel pnlProLeft;
@@ -266,7 +266,7 @@ namespace Google_Music_Box
             txtSearch.Focus();
             // Unregistering first means the hotkeys are never registered twice when the form is
             // shown again.
-            UnRsgistHotKey();
+            UnRegistHotKey();
             RegistHotKey();
 
             int iLastNum = Set.iRecordLastPlay;
@@ -354,7 +354,7 @@ namespace Google_Music_Box
             Set.iVolume = Player.settings.volume;
             Set.iMode = mode;
             Set.SaveClosed();
-            UnRsgistHotKey();
+            UnRegistHotKey();
             // Mono would otherwise remove the tray icon only once the display is gone.
             notifyIcon.Visible = false;
         }

@@ -69,7 +69,7 @@ namespace Google_Music_Box
             Set.iCloseWay = main.iCloseWay = cboCloseWay.SelectedIndex;
             Set.iStartShow = cboStartShow.SelectedIndex;
             Set.iStartShowRank = cboStartRank.SelectedIndex;
-            Set.SaveSettings_0();
+            Set.SaveGeneral();
             Set.bShowCloseMsg = main.bShowCloseMsg = chkShowCloseMsg.Checked;
             Set.SaveClose();
 
@@ -81,9 +81,9 @@ namespace Google_Music_Box
                 Set.iRecordLastPlay = 0;
             Set.iSongNums = (int)nudSongNums.Value;
             main.iSongNums = Set.iSongNums > 0 ? Set.iSongNums : 1000;
-            Set.SaveSettings_1();
+            Set.SavePlayback();
 
-            main.UnRsgistHotKey();
+            main.UnRegistHotKey();
             main.RegistHotKey(Set.Hotkey_Mod, Set.Hotkey_Main);
             Set.SaveHotkey();
         }

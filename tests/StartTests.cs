@@ -16,7 +16,7 @@ namespace MusicBox.Tests
         {
             string list = "<songList><song><id>S1001</id><name>晚风里的灯塔</name><artist>林予安</artist><hasFullLyrics>true</hasFullLyrics></song>"
                 + "<song><id>S1002</id><name>Paper Satellites</name><artist>Mara Quill</artist><hasFullLyrics>true</hasFullLyrics></song></songList>";
-            using (App app = new App(s => { s.bTopMost = true; s.SaveSettings_0(); }, list))
+            using (App app = new App(s => { s.bTopMost = true; s.SaveGeneral(); }, list))
             {
                 Assert.True(App.Ui(() => app.Get<ctlHelper>("ctlHelper").Visible));
                 Assert.True(App.Ui(() => app.Main.TopMost));
@@ -30,8 +30,8 @@ namespace MusicBox.Tests
         {
             using (App app = new App(s =>
             {
-                s.iStartShow = 2; s.iStartShowRank = 0; s.SaveSettings_0();
-                s.bAutoPlay = true; s.iRecordLastPlay = 1; s.SaveSettings_1();
+                s.iStartShow = 2; s.iStartShowRank = 0; s.SaveGeneral();
+                s.bAutoPlay = true; s.iRecordLastPlay = 1; s.SavePlayback();
             }, PlaylistTests.TwoSongs))
             {
                 PlaylistTests.WaitPlaying(app, 1);
@@ -45,14 +45,14 @@ namespace MusicBox.Tests
         [Fact]
         public void ALastSongPastTheEndOfThePlaylistFallsBackToTheFirst()
         {
-            using (App app = new App(s => { s.bAutoPlay = true; s.iRecordLastPlay = 7; s.SaveSettings_1(); }, PlaylistTests.TwoSongs))
+            using (App app = new App(s => { s.bAutoPlay = true; s.iRecordLastPlay = 7; s.SavePlayback(); }, PlaylistTests.TwoSongs))
                 PlaylistTests.WaitPlaying(app, 0);
         }
 
         [Fact]
         public void AutoPlayWithAnEmptyPlaylistStartsAndPlaysNothing()
         {
-            using (App app = new App(s => { s.bAutoPlay = true; s.SaveSettings_1(); }, "<songList />"))
+            using (App app = new App(s => { s.bAutoPlay = true; s.SavePlayback(); }, "<songList />"))
             {
                 Assert.True(App.Ui(() => app.Main.Visible));
                 Assert.Equal(WMPPlayState.wmppsUndefined, App.Ui(() => app.Get<AxWindowsMediaPlayer>("Player").playState));
@@ -64,7 +64,7 @@ namespace MusicBox.Tests
         {
             using (App app = new App())
                 app.Search("Mara");
-            using (App app = new App(s => { s.iStartShow = 1; s.SaveSettings_0(); }))
+            using (App app = new App(s => { s.iStartShow = 1; s.SaveGeneral(); }))
             {
                 Assert.Equal(2, App.Ui(() => app.Main.dgvList.Rows.Count));
                 Assert.Equal("Paper Satellites", App.Ui(() => app.Main.dgvList.Rows[0].Cells["name"].Value));

@@ -125,7 +125,7 @@ namespace MusicBox.Tests
                 App.Ui(() =>
                 {
                     F<RadioButton>(f, "rboClose1").Checked = true;
-                    F<CheckBox>(f, "cboNoRemClose").Checked = true;
+                    F<CheckBox>(f, "chkNoRemClose").Checked = true;
                 });
                 Press(f, "确定");
                 App.Wait(() => !app.Main.Visible);
