@@ -17,10 +17,10 @@ namespace Google_Music_Box
         private PictureBox picLeft;
         private PictureBox picRight;
         private MultiLabel mlblContent;
-        private string[] strContent = new string[5];
+        private string[] strContent = new string[iNum];
         private int iCurrent = 0;
         /// <summary>
-        /// Must equal the length of strContent; picLeft_Click also wraps to index 4 directly.
+        /// The number of tips in strContent.
         /// </summary>
         private const int iNum = 5;
         private Random ran = new Random();
@@ -36,9 +36,8 @@ namespace Google_Music_Box
         }
         private void helper_Load(object sender, EventArgs e)
         {
-            // Next(5) returns 0 to 4, so each load starts on a random tip, replacing the designer
-            // text.
-            iCurrent = ran.Next(5);
+            // Each load starts on a random tip, replacing the designer text.
+            iCurrent = ran.Next(iNum);
             mlblContent.Text = strContent[iCurrent];
         }
 
@@ -64,7 +63,7 @@ namespace Google_Music_Box
 
         private void picRight_Click(object sender, EventArgs e)
         {
-            // Increment, then wrap: from index 4 this reaches 5 and resets to 0.
+            // Increment, then wrap: from the last tip this reaches iNum and resets to 0.
             if ((iCurrent += 1) >= iNum)
                 iCurrent = 0;
             mlblContent.Text = strContent[iCurrent];
@@ -72,9 +71,9 @@ namespace Google_Music_Box
 
         private void picLeft_Click(object sender, EventArgs e)
         {
-            // From index 0 this reaches -1 and resets to 4, the last tip.
+            // From index 0 this reaches -1 and resets to the last tip.
             if ((iCurrent -= 1) < 0)
-                iCurrent = 4;
+                iCurrent = iNum - 1;
             mlblContent.Text = strContent[iCurrent];
         }
 

@@ -34,7 +34,7 @@ namespace Google_Music_Box
         {
             switch (m.Msg)
             {
-                case 0x0312:       // WM_HOTKEY
+                case WM_HOTKEY:
                     HotkeyHelper.ProcessHotKey(m.WParam.ToInt32());
                     break;
                 // On logoff or shutdown, closing must not be held up by the close prompt. Clearing
@@ -191,11 +191,11 @@ namespace Google_Music_Box
         private void dgvPlayList_KeyDown(object sender, KeyEventArgs e)
         {
             // Delete behaves like the remove button, which is invoked with null sender and args.
-            if (e.KeyValue == (char)Keys.Delete)
+            if (e.KeyCode == Keys.Delete)
             {
                 picRemove_Click(null, null);
             }
-            else if (e.KeyValue == (char)Keys.Enter) //Enter               
+            else if (e.KeyCode == Keys.Enter)
             {
                 e.Handled = true;
                 // This assumes at least one selected row, otherwise SelectedRows[0] throws.
@@ -205,7 +205,7 @@ namespace Google_Music_Box
 
         private void dgvList_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == (char)Keys.Enter)
+            if (e.KeyCode == Keys.Enter)
             {
                 e.Handled = true;
                 // Enter toggles the checkbox in column 0, and iCheckNum must stay equal to the
@@ -259,29 +259,26 @@ namespace Google_Music_Box
         {
             if (this.bDragging)
             {
-                if (e.Location.X % 1 == 0)
+                // The playlist width is clamped to between 163 and 350 pixels. Dragging the
+                // splitter left by X pixels widens it by X. For example, a width of 200 and X
+                // = -30 gives 230, while X = 50 would give 150, so the width is set to 163
+                // instead.
+                if (pnlPlayList.Width - e.Location.X >= 163 && pnlPlayList.Width - e.Location.X <= 350)
                 {
-                    // The playlist width is clamped to between 163 and 350 pixels. Dragging the
-                    // splitter left by X pixels widens it by X. For example, a width of 200 and X
-                    // = -30 gives 230, while X = 50 would give 150, so the width is set to 163
-                    // instead.
-                    if (pnlPlayList.Width - e.Location.X >= 163 && pnlPlayList.Width - e.Location.X <= 350)
-                    {
-                        pnlPlayList.Width = pnlPlayList.Width - e.Location.X;
-                    }
-                    else
-                    {
-                        if (pnlPlayList.Width - e.Location.X < 163)
-                        {
-                            pnlPlayList.Width = 163;
-                        }
-                        if (pnlPlayList.Width - e.Location.X > 350)
-                        {
-                            pnlPlayList.Width = 350;
-                        }
-                    }
-                    this.Refresh();
+                    pnlPlayList.Width = pnlPlayList.Width - e.Location.X;
                 }
+                else
+                {
+                    if (pnlPlayList.Width - e.Location.X < 163)
+                    {
+                        pnlPlayList.Width = 163;
+                    }
+                    if (pnlPlayList.Width - e.Location.X > 350)
+                    {
+                        pnlPlayList.Width = 350;
+                    }
+                }
+                this.Refresh();
             }
         }
 

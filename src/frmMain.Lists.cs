@@ -187,9 +187,8 @@ namespace Google_Music_Box
             {
                 xd.Load("http://www.google.cn/music/songstreaming?id=" + id + "&output=xml&cad=pl_player&sig=" +
                         GetMD5String("YOUR_SIGNATURE_KEY" + id));
-                string url = xd.SelectSingleNode("results").SelectSingleNode("songStreaming").SelectSingleNode("songUrl")
+                return xd.SelectSingleNode("results").SelectSingleNode("songStreaming").SelectSingleNode("songUrl")
                     .InnerText;
-                return url;
             }
             catch
             {
@@ -717,11 +716,9 @@ namespace Google_Music_Box
         {
             #region Load & Edit Music In Table & Create A List And Choose One To Play
 
-            string nextMediaURL;
-
             // Resolves the stream link for the playlist row at currentNum; the grid row and the
             // player item must stay in the same order for this index to match.
-            nextMediaURL = GetMP3(dgvPlayList.Rows[currentNum].Cells["id"].Value.ToString());
+            string nextMediaURL = GetMP3(dgvPlayList.Rows[currentNum].Cells["id"].Value.ToString());
 
             // Rewrites the source of the existing player item rather than appending, so the grid
             // and player playlists keep equal length.

@@ -241,19 +241,16 @@ namespace Google_Music_Box
         private void picPlay_Click(object sender, EventArgs e)
         {
             ControlPlay();
-            return;        
         }
 
         private void picNext_Click(object sender, EventArgs e)
         {
             ControlNext();
-            return;        
         }
 
         private void picPre_Click(object sender, EventArgs e)    
         {
             ControlPrevious();
-            return;        
         }
         #endregion
         #region Control Method
@@ -291,8 +288,7 @@ namespace Google_Music_Box
         {
             if (picNext.Cursor == Cursors.Hand)
             {
-                int UpNum = NextPlay(mode);
-                PlaySong(UpNum, 1);
+                PlaySong(NextPlay(mode), 1);
             }
         }
 
@@ -300,9 +296,7 @@ namespace Google_Music_Box
         {
             if (picPre.Cursor == Cursors.Hand)
             {
-                int DownNum = 0;
-                DownNum = PrePlay(mode);
-                PlaySong(DownNum, 1);
+                PlaySong(PrePlay(mode), 1);
             }
         }
         #endregion
@@ -378,9 +372,7 @@ namespace Google_Music_Box
                 // example both 0 before the media loads.
                 if (Player.currentMedia.duration - Player.Ctlcontrols.currentPosition < 0.5 && Player.currentMedia.duration - Player.Ctlcontrols.currentPosition > 0)
                 {
-                    int nex = 0;
-                    nex = NextPlay(mode);
-                    PlaySong(nex, 1);
+                    PlaySong(NextPlay(mode), 1);
                 }
                 #endregion
             }
@@ -393,7 +385,7 @@ namespace Google_Music_Box
         /// </summary>
         private void timerChangeProgress_Tick(object sender, EventArgs e)
         {
-            int pro = Convert.ToInt16((pnlProMain.Width - 1) % 20 + 1);
+            int pro = (pnlProMain.Width - 1) % 20 + 1;
 
             if (pnlProAlready.Width + pro < currentTime)
             {
@@ -569,7 +561,6 @@ namespace Google_Music_Box
         private void picVol_Click(object sender, EventArgs e)
         {
             ControlVol();
-            return;
         }
 
         //Function
@@ -805,13 +796,12 @@ namespace Google_Music_Box
         /// </summary>
         public string SubString(string str, int count)
         {
-            //using System.Text
-            byte[] bytes = ASCIIEncoding.GetEncoding("GB2312").GetBytes(str.ToCharArray());
+            byte[] bytes = Encoding.GetEncoding("GB2312").GetBytes(str);
 
             if (bytes.Length >= count)
-                return ASCIIEncoding.GetEncoding("GB2312").GetString(bytes, 0, count - 2).Replace("?", "") + "...";
+                return Encoding.GetEncoding("GB2312").GetString(bytes, 0, count - 2).Replace("?", "") + "...";
             else
-                return ASCIIEncoding.GetEncoding("GB2312").GetString(bytes);
+                return Encoding.GetEncoding("GB2312").GetString(bytes);
         }
 
         /// <summary>

@@ -165,7 +165,7 @@ namespace MusicBox.Tests
                     return (Message)args[0];
                 });
                 Assert.True(App.Ui(() => app.Main.Visible));
-                send(0x0312, 999);
+                send(frmMain.WM_HOTKEY, 999);
                 Assert.True(App.Ui(() => app.Main.Visible && app.Main.bShowCloseMsg && app.Main.iCloseWay == 0));
 
                 // (Its Result of 1 is overwritten by Mono's base WndProc, so it is not checked.)
