@@ -986,20 +986,18 @@ namespace Google_Music_Box
             // are cleared, and the bulk add and play buttons are disabled.
             chkAll.Checked = false;
             ChangeSearchCount();
+            iCheckNum = 0;
+            btnMultiAdd.Enabled = false;
+            btnMultiPlay.Enabled = false;
             if (dgvList.Rows.Count != 0)
             {
                 chkAll.Enabled = true;
                 foreach (DataGridViewRow dr in dgvList.Rows)
                     dr.Cells[0].Value = "false";
-                iCheckNum = 0;
-                btnMultiAdd.Enabled = false;
-                btnMultiPlay.Enabled = false;
             }
             else
             {
                 chkAll.Enabled = false;
-                btnMultiAdd.Enabled = false;
-                btnMultiPlay.Enabled = false;
             }
         }
         #endregion
